@@ -1,0 +1,150 @@
+using TPGEContainers;
+using DaldaNor;
+
+namespace rsimulationMode
+{
+    public partial class simParser
+    {
+        TPGEUtility mytools = new TPGEUtility();
+
+        /// <summary>
+        /// Returns 1 only when both flags are exactly 1.
+        /// </summary>
+        private short GetVelocityDataValid(byte velvalid, byte trackvalid)
+        {
+            if (velvalid != 1 || trackvalid != 1)
+            {
+                return 0;
+            }
+            else
+            {
+                return 1;
+            }
+        }
+
+        /// <summary>
+        /// Caps vvalue at a ceiling set by subtype and never raises it: subtypes 0, 1, 5, 6 and 7
+        /// cap at 1446, 2 at 5782, 3 at 1022, 4 at 4088, and any other subtype at 5782. For
+        /// example, subtype 3 with 2000 returns 1022.
+        /// </summary>
+        private float GetVelocity(byte subtype, float vvalue)
+        {
+            float result = vvalue;
+            byte b = subtype;
+            switch (b)
+            {
+                case 0:
+                case 1:
+                case 5:
+                case 6:
+                case 7:
+                    result = (float)((double)(vvalue > 1446.0 ? 1446f : vvalue));
+                    break;
+                case 2:
+                    result = (float)((double)(vvalue > 5782.0 ? 5782f : vvalue));
+                    break;
+                case 3:
+                    result = (float)((double)(vvalue > 1022.0 ? 1022f : vvalue));
+                    break;
+                case 4:
+                    result = (float)((double)(vvalue > 4088.0 ? 4088f : vvalue));
+                    break;
+                default:
+                    result = (float)((double)(vvalue > 5782.0 ? 5782f : vvalue));
+                    break;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns -1 as the missing marker when valid is not 1.
+        /// </summary>
+        private float GetAirSpeed(byte valid, float vvalue)
+        {
+            if (valid != 1)
+            {
+                return -1f;
+            }
+            else
+            {
+                return vvalue;
+            }
+        }
+
+        /// <summary>
+        /// Splits a movement into east-west and north-south parts; both outputs are zeroed first,
+        /// so every early exit or unmatched branch leaves (0, 0).
+        /// </summary>
+        private void GetEWNS(byte airground, byte do260version, byte movement, byte movmisc, double movspeed, byte headingdatavalid, double heading, byte velocitydatavalid, byte velocitysubtype, float velocity, ref double ew, ref double ns)
+        {
+            ew = 0.0;
+            ns = 0.0;
+            byte b = airground;
+            if (b == 0)
+            {
+                byte b2 = movement;
+                if (b2 != 1)
+                {
+                    if (headingdatavalid != 1)
+                    {
+                        return;
+                    }
+                    mytools.GetRectFromPolar(heading, movspeed, ref ew, ref ns);
+                }
+                else
+                {
+                    // When movement is 1, movmisc picks a fixed speed instead of movspeed, and
+                    // movmisc 0 leaves both outputs at zero.
+                    if (headingdatavalid == 1 && movmisc != 0)
+                    {
+                        byte b3 = do260version;
+                        // For do260version 2, only movmisc 2 gives a nonzero speed (175); any
+                        // other value gives 0.
+                        if (b3 != 2)
+                        {
+                            byte b4 = movmisc;
+                            if (b4 != 2)
+                            {
+                                // For other versions, movmisc 2 gives 0.125, 3 gives 176, and
+                                // anything else gives 0.
+                                if (b4 != 3)
+                                {
+                                    mytools.GetRectFromPolar(heading, 0.0, ref ew, ref ns);
+                                }
+                                else
+                                {
+                                    mytools.GetRectFromPolar(heading, 176.0, ref ew, ref ns);
+                                }
+                            }
+                            else
+                            {
+                                mytools.GetRectFromPolar(heading, 0.125, ref ew, ref ns);
+                            }
+                        }
+                        else
+                        {
+                            byte b5 = movmisc;
+                            if (b5 == 2)
+                            {
+                                mytools.GetRectFromPolar(heading, 175.0, ref ew, ref ns);
+                            }
+                            else
+                            {
+                                mytools.GetRectFromPolar(heading, 0.0, ref ew, ref ns);
+                            }
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // Airborne vectors need both heading and velocity valid, and the speed is clamped
+                // by subtype first.
+                if (headingdatavalid == 1 && velocitydatavalid == 1)
+                {
+                    mytools.GetRectFromPolar(heading, (double)this.GetVelocity(velocitysubtype, velocity), ref ew, ref ns);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DaldaNor;
+using TPGEContainers;
+
+namespace rsimulationMode
+{
+    /// <summary>
+    /// This class converts the TPGE data object to Mode-S DSP format
+    /// </summary>
+    public partial class simParser
+    {
+        private DaldaNor.TPGEUtility mytools;
+        private TPGEContainers.TPGEContainer myContainer;
+
+        /// <summary>
+        /// Builds the type 0x20 emergency record for one intruder. The body layout depends on the
+        /// DO-260 version and the Mode-S type: MS Fixed ends after the Mode A code, and MS Roll
+        /// Call adds the IMF field after it.
+        /// </summary>
+        private void createNewEMGMsg(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
+        {
+            List<byte> l = new List<byte>();
+            UInt16 type = 0x20;
+            byte mstype = GetMSType(a.mode);
+            byte[] code = GetModeACode(a.mode, a.modeacode, a.identsa);
+
+            switch (a.do260version)
+            {
+                case 1:
+                    switch (mstype)
+                    {
+                        case 0x01:  // MS Fixed
+                            l.AddRange(GetShort(0)); //Data_Count1
+
+                            l.AddRange(GetShort(28)); //Length1
+                            l.AddRange(GetShort(1)); //ParamType1
+                            l.AddRange(GetShort(1)); //length1_1
+                            l.AddRange(GetShort(2)); //value1_1
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
+                            l.AddRange(GetShort(3)); //length1_3
+                            l.AddRange(code); //value1_3
+                            break;
+
+                        case 0x04:  // MS Roll Call
+                            l.AddRange(GetShort(0)); //Data_Count1
+
+                            l.AddRange(GetShort(28)); //Length1
+                            l.AddRange(GetShort(1)); //ParamType1
+                            l.AddRange(GetShort(1)); //length1_1
+                            l.AddRange(GetShort(2)); //value1_1
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
+                            l.AddRange(GetShort(3)); //length1_3
+                            l.AddRange(code); //value1_3
+                            l.AddRange(GetShort(4)); //length1_4
+                            // The IMF flag is sent only for MS Roll Call intruders and is forced
+                            // to 0 unless it is 0 or 1.
+                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf))); //value1_4
+                            break;
+                    }
+                    break;
+
+                case 2:
+                    switch (mstype)
+                    {
+                        case 0x01:  // MS Fixed
+                            l.AddRange(GetShort(0)); //Data_Count1
+
+                            l.AddRange(GetShort(28)); //Length1
+                            l.AddRange(GetShort(1)); //ParamType1
+                            l.AddRange(GetShort(1)); //length1_1
+                            l.AddRange(GetShort(2)); //value1_1
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
+                            l.AddRange(GetShort(3)); //length1_3
+                            l.AddRange(code); //value1_3
+                            break;
+
+                        case 0x04:  // MS Roll Call
+                            l.AddRange(GetShort(0)); //Data_Count1
+
+                            l.AddRange(GetShort(28)); //Length1
+                            l.AddRange(GetShort(1)); //ParamType1
+                            l.AddRange(GetShort(1)); //length1_1
+                            l.AddRange(GetShort(2)); //value1_1
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
+                            l.AddRange(GetShort(3)); //length1_3
+                            l.AddRange(code); //value1_3
+                            l.AddRange(GetShort(4)); //length1_4
+                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf))); //value1_4
+                            break;
+                    }
+                    break;
+
+                default:
+                    switch (mstype)
+                    {
+                        case 0x01:  // MS Fixed
+                            l.AddRange(GetShort(0)); //Data_Count1
+
+                            l.AddRange(GetShort(28)); //Length1
+                            l.AddRange(GetShort(1)); //ParamType1
+                            l.AddRange(GetShort(1)); //length1_1
+                            l.AddRange(GetShort(2)); //value1_1
+                            // Under the default DO-260 version an MS Fixed intruder accepts
+                            // emergency codes 0 to 3 only, while every other branch allows 0 to 7;
+                            // values out of range are sent as 0.
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 3 ? 0 : a.emg))); //value1_2
+                            l.AddRange(GetShort(3)); //length1_3
+                            l.AddRange(code); //value1_3
+                            break;
+
+                        case 0x04:  // MS Roll Call
+                            l.AddRange(GetShort(0)); //Data_Count1
+
+                            l.AddRange(GetShort(28)); //Length1
+                            l.AddRange(GetShort(1)); //ParamType1
+                            l.AddRange(GetShort(1)); //length1_1
+                            l.AddRange(GetShort(2)); //value1_1
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
+                            l.AddRange(GetShort(3)); //length1_3
+                            l.AddRange(code); //value1_3
+                            l.AddRange(GetShort(4)); //length1_4
+                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf))); //value1_4
+                            break;
+                    }
+                    break;
+            }
+
+            // A mode type other than 0x01 or 0x04 leaves the list empty, so no emergency record is
+            // appended at all.
+            if (l.Count > 0)
+                append2DspCmd(GetMessageBytes(type, l.ToArray()), ref dspMsg, ref dspMsgIdx);
+        }
+
+        private void createNewIntruderPackage(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
+        {
+            createNewId(a, ref dspMsg, ref dspMsgIdx);
+            createNewIntruderType(a, ref dspMsg, ref dspMsgIdx);
+            createNewMSStatus(a, ref dspMsg, ref dspMsgIdx);
+            createNewModeSAddress(a, ref dspMsg, ref dspMsgIdx);
+            createNewSquittersFlag(a, ref dspMsg, ref dspMsgIdx);
+            createNewSL(a, ref dspMsg, ref dspMsgIdx);
+            createNewMOPSversion(a, ref dspMsg, ref dspMsgIdx);
+            createNewRI(a, ref dspMsg, ref dspMsgIdx);
+            createNewHybrid(a, ref dspMsg, ref dspMsgIdx);
+            createNewPositionMsg(a, ref dspMsg, ref dspMsgIdx);
+            // Mode values 0x01 and 0x05 get no velocity, ident, AOS, target or emergency records,
+            // only the identity, status and position records above.
+            if (a.mode != 0x01 && a.mode != 0x05 /* not MS-Fixed */)
+            {
+                createNewVelocityMsg(a, ref dspMsg, ref dspMsgIdx);
+                createNewIdentMsg(a, ref dspMsg, ref dspMsgIdx);
+                createNewAOSMsg(a, ref dspMsg, ref dspMsgIdx);
+                createNewTargetMsg(a, ref dspMsg, ref dspMsgIdx);
+                createNewEMGMsg(a, ref dspMsg, ref dspMsgIdx);
+            }
+            // A record of type 0xFFFF with an empty body always closes the intruder package, so it
+            // must stay the last record appended here.
+            append2DspCmd(GetMessageBytes(0xFFFF, new byte[0]), ref dspMsg, ref dspMsgIdx);
+        }
+
+        /// <summary>
+        /// Maps the movement value to a number through the attribute table. MOPS version 2 uses the
+        /// DO-260B input list and data type 3, and every other version uses the DO-260 list and
+        /// data type 0.
+        /// </summary>
+        private double GetMovMisc(int mopsversion, int value)
+        {
+            double result = 0;
+            int datatype = 0;
+
+            if (mopsversion == 2)
+                datatype = 3;
+
+            string miscinput = "";
+
+            if (datatype == 0)
+                miscinput = value < mytools.MiscInputDO260.Length ? mytools.MiscInputDO260[value] : mytools.MiscInputDO260[0];
+            else
+                miscinput = value < mytools.MiscInputDO260B.Length ? mytools.MiscInputDO260B[value] : mytools.MiscInputDO260B[0];
+
+            int tpge = myContainer.GetAttributeValue(0x18, datatype, miscinput);
+
+            // Table values 0, 1, 2 and 124 to 127 are remapped, for example 2 becomes 0.05 and 124
+            // becomes 176. Every other value passes through as it is.
+            switch (tpge)
+            {
+                case 0: result = -1; break;
+                case 1: result = 0; break;
+                case 2: result = 0.05; break;
+                case 124: result = 176; break;
+                case 125: result = -2; break;
+                case 126: result = -3; break;
+                case 127: result = -4; break;
+                default: result = tpge; break;
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Any validity flag other than 0x01 returns -1300 in place of the altitude.
+        /// </summary>
+        private float GetAltitude(byte valid, int value)
+        {
+            if (valid != 0x01)
+                return -1300;
+
+            return value;
+        }
+
+        /// <summary>
+        /// Only when airgnd is 0x01 can a new position record be required, and then only if the
+        /// validity flag or the altitude type has changed. Every other case returns false.
+        /// </summary>
+        private bool DoNewPositionMsg(byte ovalid, byte nvalid, byte oatype, byte natype, byte airgnd)
+        {
+            if (airgnd != 0x01)
+                return false;
+
+            if (ovalid != nvalid || oatype != natype)
+                return true;
+
+            return false;
+        }
+    }
+}

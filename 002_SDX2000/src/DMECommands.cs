@@ -1,0 +1,777 @@
+using System;
+using System.Collections;
+using System.Text;
+
+namespace SDX2000
+{
+    internal class DMECommands
+    {
+        /// <summary>
+        /// This static buffer is shared across calls and replaced on each decode, so concurrent
+        /// calls to DecodeCommand can overwrite each other's reply. The 1024-byte initial array is
+        /// never used, because the first assignment in DecodeCommand replaces it.
+        /// </summary>
+        private static byte[] command = new byte[1024];
+
+        /// <summary>
+        /// Decodes one parsed remote command into a device parameter string or an error reply. Each
+        /// lparsed entry is an object[] holding the numeric command code at [0], the argument
+        /// ArrayList at [1] and the command identifier string at [2]. The result list always holds
+        /// exactly one byte array. Set commands need exactly one argument, and query commands need
+        /// none. Any other argument count produces the bad-parameter reply for a set, or the
+        /// long-query reply for a query.
+        /// </summary>
+        public static ArrayList DecodeCommand(ArrayList lparsed, int command_no, ref DaldaNor.eRGSTypeOfQuery query)
+        {
+            ArrayList commandList = new ArrayList();
+            double double_value = 0.0;
+            ArrayList arrayList = new ArrayList();
+            string value = "";
+
+            // Only the first argument is kept, upper-cased, so enumerated keywords match
+            // case-insensitively. With no arguments, value stays empty. It is read only in
+            // branches that have already checked for exactly one argument.
+            if (((ArrayList)((object[])lparsed[command_no])[1]).Count != 0)
+            {
+                value = ((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper();
+            }
+
+            string command_id = (string)((Object[])lparsed[command_no])[2];
+
+            // Every reply starts as "NODECODE". A command number that no case handles falls
+            // through the default branch and returns this placeholder. The query type is also left
+            // as the caller passed it in, because only the handled cases assign it.
+            command = Encoding.ASCII.GetBytes("NODECODE");
+
+            switch ((UInt32)((Object[])lparsed[command_no])[0])
+            {
+                case 201:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The byte decoder range-checks the value against 0 to 100 before
+                            // building "DMEPARAMETERS 0,<value>,SDX". How out-of-range or
+                            // unparsable text is answered is up to the decoder.
+                            command = Utility.ByteSingleParameterDecoder(value, 0, 100, "DMEPARAMETERS ", 0, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 202:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            // A query builds "DMEPARAMETERS <index>,SDX" with no value field. For
+                            // example, this one yields "DMEPARAMETERS 1,SDX". Each query index
+                            // here is one above the index of the set command before it.
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)1 + ",SDX");
+                        }
+                        else
+                        {
+                            // A query that arrives with arguments is rejected with the long-query
+                            // reply. The arguments themselves are never examined.
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 203:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a 16-bit integer from 0 to 8000, which fits
+                            // easily within Int16.
+                            command = Utility.Int16SingleParameterDecoder(value, 0, 8000, "DMEPARAMETERS ", (byte)2, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 204:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)3 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 205:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a double from 0.0 to 400.0 inclusive, and
+                            // fractional values are allowed.
+                            command = Utility.DoubleSingleParameterDecoder(value, 0.0, 400.0, "DMEPARAMETERS ", (byte)4, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 206:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // arrayList is reused across cases and holds the allowed keywords for
+                            // SingleParameterDecoder. It must be cleared before adding entries, so
+                            // that no keyword from another command is accepted. The order of
+                            // entries may matter to the decoder, so keep it.
+                            arrayList.Clear();
+                            arrayList.Add("NORMAL");
+                            // "-1" is listed as an accepted keyword beside NORMAL, so the decoder
+                            // matches it as literal text rather than as a number.
+                            arrayList.Add("-1");
+                            command = Utility.SingleParameterDecoder(value, arrayList, "DMEPARAMETERS ", (byte)7, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 207:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)9 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 208:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a double from 0.0 to 10000.0.
+                            command = Utility.DoubleSingleParameterDecoder(value, 0.0, 10000.0, "DMEPARAMETERS ", (byte)10, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 209:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The accepted keywords for this parameter are IN and OUT.
+                            arrayList.Clear();
+                            arrayList.Add("IN");
+                            arrayList.Add("OUT");
+                            command = Utility.SingleParameterDecoder(value, arrayList, "DMEPARAMETERS ", (byte)11, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 210:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)13 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 211:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // This shares the 0.0 to 400.0 limits of case 205 but is sent under
+                            // index 14.
+                            command = Utility.DoubleSingleParameterDecoder(value, 0.0, 400.0, "DMEPARAMETERS ", (byte)14, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 212:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)15 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 213:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The three accepted keywords are TONE, CODE and OFF. Keep the order
+                            // in case the decoder maps position to a device value.
+                            arrayList.Clear();
+                            arrayList.Add("TONE");
+                            arrayList.Add("CODE");
+                            arrayList.Add("OFF");
+                            command = Utility.SingleParameterDecoder(value, arrayList, "DMEPARAMETERS ", (byte)16, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 214:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The argument is inserted into the string without any range or format
+                            // check. Whatever the parser supplied, upper-cased, reaches the device
+                            // as-is, for example "DMEPARAMETERS 17,ABC,SDX".
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)17 + "," + value + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 215:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a byte from 50 to 250, which stays under the
+                            // byte maximum of 255.
+                            command = Utility.ByteSingleParameterDecoder(value, 50, 250, "DMEPARAMETERS ", (byte)18, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 216:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // This uses the same parameter index as case 203, but with a 150 to
+                            // 750 range instead of 0 to 8000. Both commands therefore write the
+                            // same device parameter under different limits.
+                            command = Utility.Int16SingleParameterDecoder(value, 150, 750, "DMEPARAMETERS ", (byte)2, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 217:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a 16-bit integer from 50 to 250.
+                            command = Utility.Int16SingleParameterDecoder(value, 50, 250, "DMEPARAMETERS ", (byte)20, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 218:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a 16-bit integer from 150 to 750, under
+                            // index 21.
+                            command = Utility.Int16SingleParameterDecoder(value, 150, 750, "DMEPARAMETERS ", (byte)21, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 219:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a double from 10.0 to 65.0.
+                            command = Utility.DoubleSingleParameterDecoder(value, 10.0, 65.0, "DMEPARAMETERS ", (byte)22, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 220:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)23 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 221:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // Only the keywords NARROW and WIDE are recognised, and both are
+                            // answered as not supported. Any other word is a bad parameter.
+                            // string.Compare is case-sensitive here, which works only because
+                            // value was upper-cased earlier.
+                            if (string.Compare(value, "NARROW") == 0 || string.Compare(value, "WIDE") == 0)
+                            {
+                                command = Utility.SDXNOTSUPPORTED();
+                            }
+                            else
+                            {
+                                command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 222:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            // This query has no device parameter behind it, so a bare query gets
+                            // the not-supported reply. A query with arguments still gets the
+                            // long-query reply first.
+                            command = Utility.SDXNOTSUPPORTED();
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 223:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The accepted keywords are ON and OFF.
+                            arrayList.Clear();
+                            arrayList.Add("ON");
+                            arrayList.Add("OFF");
+                            command = Utility.SingleParameterDecoder(value, arrayList, "DMEPARAMETERS ", (byte)33, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 224:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // This range includes negatives, from -19.0 to 9.0, so the decoder
+                            // must accept a leading minus sign.
+                            command = Utility.DoubleSingleParameterDecoder(value, -19.0, 9.0, "DMEPARAMETERS ", (byte)34, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 225:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)35 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 226:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The accepted keywords are ON and OFF, sent under parameter index 37.
+                            arrayList.Clear();
+                            arrayList.Add("ON");
+                            arrayList.Add("OFF");
+                            command = Utility.SingleParameterDecoder(value, arrayList, "DMEPARAMETERS ", (byte)37, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 227:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            // This query string has an empty field before ",SDX", unlike every
+                            // other query, which has a single comma. Keep the doubled comma if the
+                            // device's expected format for this parameter index depends on it.
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + ((byte)38) + ",,SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 228:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The ON and OFF keywords are accepted as valid but answered as not
+                            // supported. Other words get the bad-parameter reply.
+                            if (string.Compare(value, "ON") == 0 || string.Compare(value, "OFF") == 0)
+                            {
+                                command = Utility.SDXNOTSUPPORTED();
+                            }
+                            else
+                            {
+                                command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 229:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            // Same pattern as the other unsupported queries: no arguments gives
+                            // not supported, and any arguments give the long-query reply.
+                            command = Utility.SDXNOTSUPPORTED();
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 230:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The INTERNAL and EXTERNAL keywords are accepted but answered as not
+                            // supported. Other words get the bad-parameter reply.
+                            if (string.Compare(value, "INTERNAL") == 0 || string.Compare(value, "EXTERNAL") == 0)
+                            {
+                                command = Utility.SDXNOTSUPPORTED();
+                            }
+                            else
+                            {
+                                command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 231:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            // Same pattern as the other unsupported queries: no arguments gives
+                            // not supported, and any arguments give the long-query reply.
+                            command = Utility.SDXNOTSUPPORTED();
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 232:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // This command is range-checked locally but never forwarded. A number
+                            // from 0 to 400 gets the not-supported reply. A number outside that
+                            // range gets an out-of-range error that embeds command_id in angle
+                            // brackets. Text that is not a number gets the bad-parameter reply.
+                            if (double.TryParse(value, out double_value) == true)
+                            {
+                                if (double_value >= 0.0 && double_value <= 400.0)
+                                {
+                                    command = Utility.SDXNOTSUPPORTED();
+                                }
+                                else
+                                {
+                                    // This is the only branch that builds its range error inline
+                                    // instead of through a Utility helper, so its wording is fixed
+                                    // here.
+                                    command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + command_id + "> Out of Range");
+                                }
+                            }
+                            else
+                            {
+                                command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 233:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            // Same pattern as the other unsupported queries: no arguments gives
+                            // not supported, and any arguments give the long-query reply.
+                            command = Utility.SDXNOTSUPPORTED();
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 234:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            // Same pattern as the other unsupported queries: no arguments gives
+                            // not supported, and any arguments give the long-query reply.
+                            command = Utility.SDXNOTSUPPORTED();
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 235:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The lower bound of 3.5 is fractional, so a value such as 3 is
+                            // rejected while 3.5 is accepted.
+                            command = Utility.DoubleSingleParameterDecoder(value, 3.5, 9.0, "DMEPARAMETERS ", (byte)48, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 236:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)49 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 237:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The value is checked as a byte from 1 to 126. Zero is excluded.
+                            command = Utility.ByteSingleParameterDecoder(value, 1, 126, "DMEPARAMETERS ", (byte)50, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 238:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)51 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 239:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // This has the same 1 to 126 byte range as case 237, but is sent under
+                            // index 52.
+                            command = Utility.ByteSingleParameterDecoder(value, 1, 126, "DMEPARAMETERS ", (byte)52, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 240:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)53 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 241:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
+                        {
+                            // The accepted keywords are X and Y.
+                            arrayList.Clear();
+                            arrayList.Add("X");
+                            arrayList.Add("Y");
+                            command = Utility.SingleParameterDecoder(value, arrayList, "DMEPARAMETERS ", (byte)54, ",SDX", command_id);
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                case 242:
+                    {
+                        if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
+                        {
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)55 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXQUERYLONGMESSAGE(command_id);
+                        }
+
+                        query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
+                        break;
+                    }
+                default:
+                    {
+                        break;
+                    }
+            }
+
+            // Exactly one entry is added, whatever the branch. Callers can rely on a
+            // single-element list.
+            commandList.Add(command);
+
+            return commandList;
+        }
+    }
+}

@@ -1,0 +1,584 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Text;
+
+namespace SDX2000
+{
+    /// <summary>
+    /// Maps one parsed command, keyed by a single code character, to the list of device strings to
+    /// send.
+    /// </summary>
+    internal class GeneratorCommands
+    {
+
+        /// <summary>
+        /// Shared static buffer; DecodeCommand assigns a new array to it on each call, so
+        /// concurrent calls can overwrite each other's result before it is added to the list.
+        /// </summary>
+        static byte[] command = new byte[1024];
+
+        /// <summary>
+        /// Each lparsed entry is an object[] holding the code byte at [0], the parameter ArrayList
+        /// at [1] and the original text at [2]; the original text is what error replies echo. The
+        /// returned list normally has one entry, but 'H' with CW returns three.
+        /// </summary>
+        public static ArrayList DecodeCommand(System.Collections.ArrayList lparsed, int command_no, ref DaldaNor.eRGSTypeOfQuery query)
+        {
+            ArrayList clist = new ArrayList();
+            double result = 0.0;
+            ArrayList validList = new ArrayList();
+            string param1 = "";
+            // Only the first parameter is read and upper-cased; cases that need exactly one
+            // parameter check the count themselves.
+            if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count != 0)
+                param1 = ((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1])[0].ToString().ToUpper();
+            string orig = (string)((System.Object[])lparsed[command_no])[2];
+
+            // A code not matched below leaves "NODECODE" as the single entry, and query keeps
+            // whatever value the caller passed in.
+            command = System.Text.Encoding.ASCII.GetBytes("NODECODE");
+            switch ((byte)((System.Object[])lparsed[command_no])[0])
+            {
+                case (byte)'C':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // Range 952 to 1223 inclusive, sent as command 0 with the ",SDX" suffix.
+                        command = Utility.DoubleSingleParameterDecoder(param1, 952.0, 1223.0, "SDXGEN ", 0, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'D':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // This command is sent without the ",SDX" suffix, unlike command 0.
+                        command = Utility.DoubleSingleParameterDecoder(param1, -10.0, 10.0, "SDXGEN ", 1, "", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'E':
+                    // Read-only query; any parameter makes it a too-long query rather than a bad
+                    // parameter.
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_ACTUAL_PPM_OFFSET + ",SDX");
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'F':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        command = Utility.DoubleSingleParameterDecoder(param1, -110.0, 1.0, "SDXGEN ", 3, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'G':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        command = Utility.DoubleSingleParameterDecoder(param1, -3.0, 0.0, "SDXGEN ", 4, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'H':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // ON and OFF are compared after upper-casing, so "on" is accepted as well.
+                        if ((string.Compare(param1, "ON") == 0) || (string.Compare(param1, "OFF") == 0))
+                        {
+                            command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_GENERATE_POS_PULSES_FROM_XPDR + "," + param1 + ",SDX");
+                        }
+                        else if (string.Compare(param1, "CW") == 0)
+                        {
+                            // tx mode CW
+                            command = System.Text.Encoding.ASCII.GetBytes("XPDR OFF");
+                            // For CW the transponder is switched off and a pause is queued ahead
+                            // of the generator command; the three entries are returned in this
+                            // order, and the generator command is added last after the switch.
+                            clist.Add(command);
+                            command = System.Text.Encoding.ASCII.GetBytes("SLEEP 1000");
+                            clist.Add(command);
+                            command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_GENERATE_POS_PULSES_FROM_XPDR + "," + param1 + ",SDX");
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'I':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // This command has the same range as command 3 but is sent without the
+                        // ",SDX" suffix.
+                        command = Utility.DoubleSingleParameterDecoder(param1, -110.0, 1.0, "SDXGEN ", 6, "", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'J':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_ACTUAL_XPDR_POWER);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'K':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // Inclusive 0 to 10000.
+                        command = Utility.DoubleSingleParameterDecoder(param1, 0.0, 10000.0, "SDXGEN ", 8, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'L':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_XPDR_PART_NUMBER + ",SDX");
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'M':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // The list is cleared first because validList is local to this call and
+                        // only one case fills it.
+                        validList.Clear();
+                        validList.Add("INT");
+                        validList.Add("REP");
+
+                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXCommandCode.SDX_SET_READ_XPDR_MODE, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'N':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // The lower bound of -1 is accepted, so -1 passes the range check.
+                        command = Utility.DoubleSingleParameterDecoder(param1, -1.0, 600.0, "SDXGEN ", 11, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'O':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_XPDR_MODE);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'P':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        validList.Clear();
+                        validList.Add("SQUITTER");
+                        validList.Add("REPLY");
+                        validList.Add("ECHO");
+                        validList.Add("IDENT");
+                        validList.Add("UUTINTERR");
+                        // Only five of the words that 'e' accepts can be set here; SDXINTERR, ARB,
+                        // MRB, NORTHREF and the HZ words are not in this list.
+                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXCommandCode.SDX_SET_READ_SDX_MODE, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'Q':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_SDX_MODE);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'e':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // Known words return "not supported" and never reach the device; any other
+                        // word is reported as a bad parameter.
+                        if ((string.Compare(param1, "SQUITTER") == 0) ||
+                            (string.Compare(param1, "SDXINTERR") == 0) ||
+                            (string.Compare(param1, "REPLY") == 0) ||
+                            (string.Compare(param1, "ECHO") == 0) ||
+                            (string.Compare(param1, "IDENT") == 0) ||
+                            (string.Compare(param1, "ARB") == 0) ||
+                            (string.Compare(param1, "MRB") == 0) ||
+                            (string.Compare(param1, "NORTHREF") == 0) ||
+                            (string.Compare(param1, "UUTINTERR") == 0) ||
+                            (string.Compare(param1, "15HZ") == 0) ||
+                            (string.Compare(param1, "135HZ") == 0)
+                           )
+                        {
+                            command = Utility.SDXNOTSUPPORTED ();
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'f':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = Utility.SDXNOTSUPPORTED ();
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'R':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        validList.Clear();
+                        validList.Add("ON");
+                        validList.Add("OFF");
+                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXCommandCode.SDX_SET_READ_SQUITTER_MODE, ",SDX", orig);
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'S':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // The value is range-checked so the reply tells the user whether it is out
+                        // of range, but even a valid value returns "not supported".
+                        if (double.TryParse(param1, out result) == true)
+                        {
+                            // Inclusive 3 to 27; below 3 gives the less reply and above 27 the
+                            // greater reply.
+                            if ((result >= 3.0) && (result <= 27.0))
+                            {
+                                command = Utility.SDXNOTSUPPORTED ();
+                            }
+                            else if (result < 3.0)
+                            {
+                                command = Utility.SDXERRORLESSMESSAGE (orig);
+                            }
+                            else
+                            {
+                                command = Utility.SDXERRORGREATERMESSAGE (orig);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'V':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_SQUITTER_MODE);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'T':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        if (double.TryParse(param1, out result) == true)
+                        {
+                            // Inclusive -10 to 10.
+                            if ((result >= -10.0) && (result <= 10.0))
+                            {
+                                command = Utility.SDXNOTSUPPORTED ();
+                            }
+                            else if (result < -10.0)
+                            {
+                                command = Utility.SDXERRORLESSMESSAGE (orig);
+                            }
+                            else
+                            {
+                                command = Utility.SDXERRORGREATERMESSAGE (orig);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'U':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        if (double.TryParse(param1, out result) == true)
+                        {
+                            // Inclusive 2 to 50.
+                            if ((result >= 2.0) && (result <= 50.0))
+                            {
+                                command = Utility.SDXNOTSUPPORTED ();
+                            }
+                            else if (result < 2.0)
+                            {
+                                command = Utility.SDXERRORLESSMESSAGE (orig);
+                            }
+                            else
+                            {
+                                command = Utility.SDXERRORGREATERMESSAGE (orig);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'W':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        if (double.TryParse(param1, out result) == true)
+                        {
+                            // Same -10 to 10 check as 'T', and likewise never sent to the device.
+                            if ((result >= -10.0) && (result <= 10.0))
+                            {
+                                command = Utility.SDXNOTSUPPORTED ();
+                            }
+                            else if (result < -10.0)
+                            {
+                                command = Utility.SDXERRORLESSMESSAGE (orig);
+                            }
+                            else
+                            {
+                                command = Utility.SDXERRORGREATERMESSAGE (orig);
+                            }
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'X':
+                    // With no parameters this only reports "not supported"; with parameters it
+                    // reports a too-long query.
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = Utility.SDXNOTSUPPORTED ();
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'Y':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // Accepting either word only changes which reply comes back: "not
+                        // supported" instead of a bad parameter.
+                        if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0))
+                        {
+                            command = Utility.SDXNOTSUPPORTED ();
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'Z':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_EXTERNAL_FREQ_REF_USED);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'[':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0))
+                        {
+                            command = Utility.SDXNOTSUPPORTED ();
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'\\':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_ACTUAL_FREQ_REF_USED);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)']':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // MIXED is accepted here in addition to INTERNAL and EXTERNAL.
+                        if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0) || (string.Compare(param1, "MIXED") == 0))
+                        {
+                            command = Utility.SDXNOTSUPPORTED ();
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'^':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_EXTERNAL_REF_FREQ_AVAIL);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'_':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0))
+                        {
+                            command = Utility.SDXNOTSUPPORTED ();
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'`':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_EXTERNAL_REF_FREQ_USED);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'a':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0))
+                        {
+                            command = Utility.SDXNOTSUPPORTED ();
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'b':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDXM_READ_PULSE_SEP_DURING_CW);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'c':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
+                    {
+                        // Only the two coherence words are accepted; nothing is sent to the device
+                        // either way.
+                        if ((string.Compare(param1, "COHERENT") == 0) || (string.Compare(param1, "NONCOHERENT") == 0))
+                        {
+                            command = Utility.SDXNOTSUPPORTED ();
+                        }
+                        else
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                        }
+                    }
+                    else
+                    {
+                        command = Utility.SDXBADPARAMTERMESSAGE (orig);
+                    }
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+                case (byte)'d':
+                    if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDXM_READ_REFERENCE_FREQ_AVAIL);
+                    else
+                        command = Utility.SDXQUERYLONGMESSAGE (orig);
+                    query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
+                    break;
+            }
+            // Whatever the last assignment was, whether a device string or an error reply, is
+            // added here; errors are therefore returned as list entries, not thrown.
+            clist.Add(command);
+            return clist;
+        }
+
+    }
+}
