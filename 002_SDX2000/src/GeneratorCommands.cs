@@ -38,7 +38,7 @@ namespace SDX2000
             // A code not matched below leaves "NODECODE" as the single entry, and query keeps
             // whatever value the caller passed in.
             command = System.Text.Encoding.ASCII.GetBytes("NODECODE");
-            switch ((byte)((System.Object[])lparsed[command_no])[0])
+            switch ((byte)(uint)((System.Object[])lparsed[command_no])[0])
             {
                 case (byte)'C':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
@@ -68,7 +68,7 @@ namespace SDX2000
                     // Read-only query; any parameter makes it a too-long query rather than a bad
                     // parameter.
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_ACTUAL_PPM_OFFSET + ",SDX");
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.FrequencyQuery + ",SDX");
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -101,7 +101,7 @@ namespace SDX2000
                         // ON and OFF are compared after upper-casing, so "on" is accepted as well.
                         if ((string.Compare(param1, "ON") == 0) || (string.Compare(param1, "OFF") == 0))
                         {
-                            command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_GENERATE_POS_PULSES_FROM_XPDR + "," + param1 + ",SDX");
+                            command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenPowerTopControl + "," + param1 + ",SDX");
                         }
                         else if (string.Compare(param1, "CW") == 0)
                         {
@@ -113,7 +113,7 @@ namespace SDX2000
                             clist.Add(command);
                             command = System.Text.Encoding.ASCII.GetBytes("SLEEP 1000");
                             clist.Add(command);
-                            command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_GENERATE_POS_PULSES_FROM_XPDR + "," + param1 + ",SDX");
+                            command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenPowerTopControl + "," + param1 + ",SDX");
                         }
                         else
                         {
@@ -141,7 +141,7 @@ namespace SDX2000
                     break;
                 case (byte)'J':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_ACTUAL_XPDR_POWER);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenPowerQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -160,7 +160,7 @@ namespace SDX2000
                     break;
                 case (byte)'L':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_XPDR_PART_NUMBER + ",SDX");
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenPRFQuery + ",SDX");
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -174,7 +174,7 @@ namespace SDX2000
                         validList.Add("INT");
                         validList.Add("REP");
 
-                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXCommandCode.SDX_SET_READ_XPDR_MODE, ",SDX", orig);
+                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXGenCmds.GenTrigger, ",SDX", orig);
                     }
                     else
                     {
@@ -196,7 +196,7 @@ namespace SDX2000
                     break;
                 case (byte)'O':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_XPDR_MODE);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenTriggerQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -212,7 +212,7 @@ namespace SDX2000
                         validList.Add("UUTINTERR");
                         // Only five of the words that 'e' accepts can be set here; SDXINTERR, ARB,
                         // MRB, NORTHREF and the HZ words are not in this list.
-                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXCommandCode.SDX_SET_READ_SDX_MODE, ",SDX", orig);
+                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXGenCmds.GenTriggerDME, ",SDX", orig);
                     }
                     else
                     {
@@ -222,7 +222,7 @@ namespace SDX2000
                     break;
                 case (byte)'Q':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_SDX_MODE);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenTriggerDMEQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -271,7 +271,7 @@ namespace SDX2000
                         validList.Clear();
                         validList.Add("ON");
                         validList.Add("OFF");
-                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXCommandCode.SDX_SET_READ_SQUITTER_MODE, ",SDX", orig);
+                        command = Utility.SingleParameterDecoder(param1, validList, "SDXGEN ", (byte)DaldaNor.eSDXGenCmds.GenSuppressor, ",SDX", orig);
                     }
                     else
                     {
@@ -314,7 +314,7 @@ namespace SDX2000
                     break;
                 case (byte)'V':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_SQUITTER_MODE);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSuppressorQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -440,7 +440,7 @@ namespace SDX2000
                     break;
                 case (byte)'Z':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_EXTERNAL_FREQ_REF_USED);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupReferenceQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -465,7 +465,7 @@ namespace SDX2000
                     break;
                 case (byte)'\\':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_ACTUAL_FREQ_REF_USED);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupPRFQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -491,7 +491,7 @@ namespace SDX2000
                     break;
                 case (byte)'^':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_EXTERNAL_REF_FREQ_AVAIL);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupModulationQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -516,7 +516,7 @@ namespace SDX2000
                     break;
                 case (byte)'`':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDX_READ_EXTERNAL_REF_FREQ_USED);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupGateQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -541,7 +541,7 @@ namespace SDX2000
                     break;
                 case (byte)'b':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDXM_READ_PULSE_SEP_DURING_CW);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupVideoQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
@@ -568,7 +568,7 @@ namespace SDX2000
                     break;
                 case (byte)'d':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
-                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXCommandCode.SDXM_READ_REFERENCE_FREQ_AVAIL);
+                        command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupBottomQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;

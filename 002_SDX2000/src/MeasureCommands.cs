@@ -1,7 +1,6 @@
 using System; 
 using System.Collections; 
 using System.Data; 
-using System.Windows.Forms; 
 using System.Text;
 using DaldaNor;
 
@@ -55,7 +54,7 @@ namespace SDX2000
 			// integer type throws InvalidCastException before a reply is built.
 			switch ((uint) ((System.Object[]) lparsed[command_no])[0])
 			{
-				case SCPI_Info.CMD_SDXMEAS_ARMLIMIT:
+				case (uint)CommandDictionary.eSDXActions.meastable:
 					// This takes exactly one parameter, and it must fall in 1..30. Zero or several
 					// parameters are reported as a bad parameter, not as a query.
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==1) 
@@ -69,7 +68,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case SCPI_Info.CMD_SDXMEAS_AROUND_PULSE: 
+				case (uint)CommandDictionary.eSDXActions.measpulse: 
 					
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==1) 
 					{ 
@@ -109,7 +108,7 @@ namespace SDX2000
 					break; 
 	
 
-				case SCPI_Info.CMD_SDXMEAS_BLOCK_POSITIVE_PULSE_SEQUENCES: 
+				case (uint)CommandDictionary.eSDXActions.measpulsequery: 
 					// Cases of this shape accept no parameters. Any parameter turns the command
 					// into the query-too-long reply instead of an error about the argument.
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
@@ -126,7 +125,7 @@ namespace SDX2000
 					break; 
 
 
-				case SCPI_Info.CMD_SDXMEAS_BLOCK_NEGATIVE_PULSE_SEQUENCES: 
+				case (uint)CommandDictionary.eSDXActions.measfreqquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)3 + ",SDX"); 
@@ -139,7 +138,7 @@ namespace SDX2000
 					break; 
 
 
-				case SCPI_Info.CMD_SDXMEAS_BLANK_PULSE_SEQUENCES: 
+				case (uint)CommandDictionary.eSDXActions.measpowerquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)4 + ",SDX"); 
@@ -152,7 +151,7 @@ namespace SDX2000
 					break; 
 
 
-				case SCPI_Info.CMD_SDXMEAS_BURST_TIME: 
+				case (uint)CommandDictionary.eSDXActions.measpowerdbmquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)5); 														
@@ -164,7 +163,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				// Bare numeric ids here share the uint id space with the named SCPI_Info
+				// Bare numeric ids here share the uint id space with the named eSDXActions
 				// constants. Each one maps to the next SDXMEAS sub-command number in sequence.
 				case 109: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
@@ -372,7 +371,7 @@ namespace SDX2000
 
 				// This is accepted with no parameters but only answers "not supported". No SDXMEAS
 				// text is produced for it.
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_STEP:
+				case (uint)CommandDictionary.eSDXActions.measrange:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Utility.SDXNOTSUPPORTED();
@@ -384,7 +383,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_COUNT:
+				case (uint)CommandDictionary.eSDXActions.measiffpulse:
 					// This needs exactly one parameter, yet still replies "not supported". Any
 					// other count gets an inline Invalid Argument error in place of the shared
 					// bad-parameter message.
@@ -401,7 +400,7 @@ namespace SDX2000
 					break;
 
 
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_RESULTS:
+				case (uint)CommandDictionary.eSDXActions.measiffpulsequery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Utility.SDXNOTSUPPORTED();
@@ -416,7 +415,7 @@ namespace SDX2000
 
 				// This maps to sub-command 23, which comes after the three "not supported"
 				// calibrate ids that use no sub-command number.
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_POSITIVE_PULSES:
+				case (uint)CommandDictionary.eSDXActions.measprf:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)23); 														
@@ -441,7 +440,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_NEGATIVE_POSITIVE_PULSES:
+				case (uint)CommandDictionary.eSDXActions.measrxconf:
 					// Unlike most no-parameter cases, an unexpected parameter here is reported as
 					// a bad parameter instead of query-too-long.
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
@@ -459,7 +458,7 @@ namespace SDX2000
 				// to indexes 0..6 after sub-command 24. For example, "JITTER" gives "SDXMEAS
 				// 24,2". The outer check makes the inner chain exhaustive, so command is always
 				// reassigned.
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_WHOLM_AVERAGING: 
+				case (uint)CommandDictionary.eSDXActions.measavgoff: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==1) 
 					{ 
 						if (string.Compare(ParameterName, "WIDTH") == 0 ||
@@ -513,7 +512,7 @@ namespace SDX2000
 
 				// This uses the same keyword-to-index table as the calibrate case, with
 				// sub-command 25. Keep the two tables in step.
-				case SCPI_Info.CMD_SDXMEAS_CLEAR_WHOLM_AVERAGING: 
+				case (uint)CommandDictionary.eSDXActions.measavgon: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==1) 
 					{ 
 						if (string.Compare(ParameterName, "WIDTH") == 0 ||
@@ -567,7 +566,7 @@ namespace SDX2000
 
 				// This case takes no parameter, unlike the clear form below, which needs a
 				// keyword.
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_DAVIES_HARTE_AVERAGING: 
+				case (uint)CommandDictionary.eSDXActions.measavgquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0)
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)26); 														
@@ -579,7 +578,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break;  
 
-				case SCPI_Info.CMD_SDXMEAS_CLEAR_DAVIES_HARTE_AVERAGING: 
+				case (uint)CommandDictionary.eSDXActions.measavgparam: 
 					// Only six keywords are accepted here, WIDTH through POWER as indexes 0..5
 					// under sub-command 27. ALL is rejected as a bad parameter.
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==1) 
@@ -629,7 +628,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_BLANK_TIME:
+				case (uint)CommandDictionary.eSDXActions.measavgparamquery:
 					if ( ((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)28); 
@@ -644,7 +643,7 @@ namespace SDX2000
 
 				// The single parameter must be in 1..20000, which fits in Int16, and it is sent
 				// with sub-command 29.
-				case SCPI_Info.CMD_SDXMEAS_MAX_CALIBRATE_POSITIVE_PULSES:
+				case (uint)CommandDictionary.eSDXActions.measavgparamsamples:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1 )
 					{
 						command = Utility.Int16SingleParameterDecoder(ParameterName, 1, 20000, "SDXMEAS ", 29, "", SCPIString);
@@ -827,7 +826,7 @@ namespace SDX2000
 
 				// TOP maps to 0 and BOTTOM to 1 under sub-command 44. Any other word, or a wrong
 				// parameter count, is a bad parameter.
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_MIN_TOP_BOTTOM:
+				case (uint)CommandDictionary.eSDXActions.measpath:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1 )
 					{
 						if (string.Compare (ParameterName , "TOP") == 0 || string.Compare (ParameterName , "BOTTOM") == 0) 
@@ -855,7 +854,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case SCPI_Info.CMD_SDXMEAS_CALIBRATE_MAX_TOP_BOTTOM: 
+				case (uint)CommandDictionary.eSDXActions.measminmaxreset: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==1) 
 					{ 
 						// Unlike the MIN form, the MAX form takes a number in 0..1 rather than a

@@ -65,7 +65,7 @@ namespace SDX2000
 				#region ANTENNA SELECTION
 			// The reply is "SDXMODES 0,n" with NORMAL=0, DOUBLE=1, INTERLACE=2, BURST=3; for
 			// example ANTENNA:SELECTION INTERLACE becomes "SDXMODES 0,2".
-			case (uint)eANT_SDXCommands.ANT_SDX_SELECTION:    //ANTENNA:SELECTION<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesmode:    //ANTENNA:SELECTION<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					if ((String.Compare(firstReadQualifier, "NORMAL") == 0) ||//ANTENNA:SELECTION<sp>NORMAL
@@ -102,7 +102,7 @@ namespace SDX2000
 				query = eRGSTypeOfQuery.IsASet;
 				break;
 				#endregion
-			case (uint)eANT_SDXCommands.ANT_SDX_SELECTION_Q:    //ANTENNA:SELECTION?
+			case (uint)CommandDictionary.eSDXActions.modesmodequery:    //ANTENNA:SELECTION?
 				
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
@@ -119,7 +119,7 @@ namespace SDX2000
 				query = eRGSTypeOfQuery.IsASet;
 				break;
 				#region ANTENNA UP
-			case (uint)eANT_SDXCommands.ANT_SDX_UPLINK:    //ANTENNA:UPLINK<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesburstcontrol:    //ANTENNA:UPLINK<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					if ((String.Compare(firstReadQualifier, "START") == 0) ||//ANTENNA:UPLINK<sp>START
@@ -149,7 +149,7 @@ namespace SDX2000
 				break;
 				#endregion
 				#region POINTING
-			case (uint)eANT_SDXCommands.ANT_SDX_POINTING:    //ANTENNA:POINTING<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesburstsquitter:    //ANTENNA:POINTING<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Both values are checked so a bad word still gets a bad-parameter reply, but
@@ -171,7 +171,7 @@ namespace SDX2000
 				query = eRGSTypeOfQuery.IsASet;
 				break;
 				#endregion
-			case (uint)eANT_SDXCommands.ANT_SDX_SEQUENCE:    //ANTENNA:SEQUENCE<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesburstsquittercount:    //ANTENNA:SEQUENCE<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Byte.TryParse fails on negatives and on values above 255, so those get
@@ -204,7 +204,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_SLS:    //ANTENNA:SLS<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesburstcount:    //ANTENNA:SLS<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// The limits 1 to 1000 and the sub-command byte are passed on; the range check
@@ -213,7 +213,7 @@ namespace SDX2000
 						1,
 						1000,
 						"SDXMODES ",
-						(byte)mode_commands.SLS,
+						(byte)eSDXModeSCmds.ModeSBurstCount,
 						"",
 						printableCommand);
 				}
@@ -223,11 +223,11 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_LONG_AMP_RESPONSE:    //ANTENNA:LONG:AMP:RESPONSE<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesburstgap:    //ANTENNA:LONG:AMP:RESPONSE<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Range 0 to 20 as a double, with no suffix after the value.
-					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, 0d, 20d, "SDXMODES ", (byte)mode_commands.LONG_AMP_RESPONSE, "", printableCommand);
+					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, 0d, 20d, "SDXMODES ", (byte)eSDXModeSCmds.ModeSBurstGap, "", printableCommand);
 				}
 				else
 				{
@@ -235,10 +235,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_LONG_AMP_RESPONSE_Q:    //ANTENNA:LONG:AMP:RESPONSE?
+			case (uint)CommandDictionary.eSDXActions.modesburstquery:    //ANTENNA:LONG:AMP:RESPONSE?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.LONG_AMP_RESPONSE_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSBurstQuery);
 				}
 				else
 				{
@@ -246,11 +246,11 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_SHORT_AMP:    //ANTENNA:SHORT:AMP<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesdoublespacing:    //ANTENNA:SHORT:AMP<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Same double decoder as the long amplitude, but with a range of 0 to 400.
-					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, 0d, 400d, "SDXMODES ", (byte)mode_commands.SHORT_AMP, "", printableCommand);
+					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, 0d, 400d, "SDXMODES ", (byte)eSDXModeSCmds.ModeSDoubleSpacing, "", printableCommand);
 				}
 				else
 				{
@@ -258,10 +258,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_SHORT_AMP_Q:    //ANTENNA:SHORT:AMP?
+			case (uint)CommandDictionary.eSDXActions.modesdoublespacingquery:    //ANTENNA:SHORT:AMP?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.SHORT_AMP_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSDoubleSpacingQuery);
 				}
 				else
 				{
@@ -269,14 +269,14 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_PULSE_AMP:    //ANTENNA:PULSE:AMP<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesinterlaceratio:    //ANTENNA:PULSE:AMP<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					command = Utility.Int16SingleParameterDecoder(firstReadQualifier,
 						1,
 						1000,
 						"SDXMODES ",
-						(byte)mode_commands.PULSE_AMP,
+						(byte)eSDXModeSCmds.ModeSInterlaceRatio,
 						"",
 						printableCommand);
 				}
@@ -286,10 +286,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_PULSE_AMP_Q:    //ANTENNA:PULSE:AMP?
+			case (uint)CommandDictionary.eSDXActions.modesinterlaceratioquery:    //ANTENNA:PULSE:AMP?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.PULSE_AMP_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSInterlaceRatioQuery);
 				}
 				else
 				{
@@ -297,7 +297,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_ASSEMBLY:    //ANTENNA:ASSEMBLY<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesdiversity:    //ANTENNA:ASSEMBLY<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Only this decoder call adds the ",SDX" suffix after the value; the range is
@@ -306,7 +306,7 @@ namespace SDX2000
 						-0.95,
 						0.95,
 						"SDXMODES ",
-						(byte)mode_commands.ASSEMBLY,
+						(byte)eSDXModeSCmds.ModeSDiversity,
 						",SDX",
 						printableCommand);
 				}
@@ -316,10 +316,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_ASSEMBLY_Q:    //ANTENNA:ASSEMBLY?
+			case (uint)CommandDictionary.eSDXActions.modesdiversityquery:    //ANTENNA:ASSEMBLY?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.ASSEMBLY_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSDiversityQuery);
 				}
 				else
 				{
@@ -327,7 +327,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_BEAM_BALANCE:    //ANTENNA:BEAM:BALANCE<sp><qm>  
+			case (uint)CommandDictionary.eSDXActions.modessubmode:    //ANTENNA:BEAM:BALANCE<sp><qm>  
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// These checks upper-case the raw parameter again; they give the same result
@@ -343,23 +343,23 @@ namespace SDX2000
 						// the earlier check admits nothing else.
 						if (String.Compare(firstReadQualifier, "NONE") == 0)
 						{
-							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.BEAM_BALANCE + "," + (byte)0);
+							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSSubMode + "," + (byte)0);
 						}
 						else if (String.Compare(firstReadQualifier, "SLS") == 0)
 						{
-							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.BEAM_BALANCE + "," + (byte)1);
+							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSSubMode + "," + (byte)1);
 						}
 						else if (String.Compare(firstReadQualifier, "PULSEAMP") == 0)
 						{
-							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.BEAM_BALANCE + "," + (byte)2);
+							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSSubMode + "," + (byte)2);
 						}
 						else if (String.Compare(firstReadQualifier, "DIVERSITY") == 0)
 						{
-							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.BEAM_BALANCE + "," + (byte)4);
+							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSSubMode + "," + (byte)4);
 						}
 						else
 						{
-							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.BEAM_BALANCE + "," + (byte)3);
+							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSSubMode + "," + (byte)3);
 						}
 					}
 					else
@@ -373,10 +373,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_BEAM_BALANCE_Q:    //ANTENNA:BEAM:BALANCE?
+			case (uint)CommandDictionary.eSDXActions.modessubmodequery:    //ANTENNA:BEAM:BALANCE?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.BEAM_BALANCE_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSSubModeQuery);
 				}
 				else
 				{
@@ -384,7 +384,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_BEAM_DUMMY:    //ANTENNA:BEAM:DUMMY<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modestable:    //ANTENNA:BEAM:DUMMY<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Byte decoder with a range of 1 to 32; UF:ID below uses the same limits.
@@ -392,7 +392,7 @@ namespace SDX2000
 						1,
 						32,
 						"SDXMODES ",
-						(byte)mode_commands.BEAM_DUMMY,
+						(byte)eSDXModeSCmds.ModeSTable,
 						"",
 						printableCommand);
 				}
@@ -403,7 +403,7 @@ namespace SDX2000
 				query = eRGSTypeOfQuery.IsASet;
 				break;
 				#region MUTING
-			case (uint)eANT_SDXCommands.ANT_SDX_BEAM_MUTING:    //ANTENNA:BEAM:MUTING<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modestablestate:    //ANTENNA:BEAM:MUTING<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// The shared choices list is cleared first so the decoder only sees ON and
@@ -411,7 +411,7 @@ namespace SDX2000
 					choices.Clear();
 					choices.Add("ON");
 					choices.Add("OFF");
-					command = Utility.SingleParameterDecoder(firstReadQualifier, choices, "SDXMODES ", (byte)mode_commands.BEAM_MUTING, "", printableCommand);
+					command = Utility.SingleParameterDecoder(firstReadQualifier, choices, "SDXMODES ", (byte)eSDXModeSCmds.ModeSTableState, "", printableCommand);
 				}
 				else
 				{
@@ -420,7 +420,7 @@ namespace SDX2000
 				query = eRGSTypeOfQuery.IsASet;
 				break;
 				#endregion
-			case (uint)eANT_SDXCommands.ANT_SDX_TABLE:    //ANTENNA:TABLE<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modestabletype:    //ANTENNA:TABLE<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// A negative result from GetSDXModeSTableType is treated as an unknown table
@@ -428,7 +428,7 @@ namespace SDX2000
 					table_type = (short)Utility.GetSDXModeSTableType(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper());
 					if (table_type >= 0)
 					{
-						command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.TABLE + "," + table_type.ToString());
+						command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSTableType + "," + table_type.ToString());
 					}
 					else
 					{
@@ -441,7 +441,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_GICB_ADDRESS:    //ANTENNA:GICB:ADDRESS<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modestabledata:    //ANTENNA:GICB:ADDRESS<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// At most 28 hex digits are accepted. The text is split in half, and each half
@@ -460,7 +460,7 @@ namespace SDX2000
 							(long.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().Substring(isplit), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out uf_lo)))
 						{
 							// The parameter is sent without upper-casing, as the client typed it.
-							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.GICB_ADDRESS + "," + ((ArrayList)((object[])lparsed[command_no])[1])[0].ToString());
+							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSTableData + "," + ((ArrayList)((object[])lparsed[command_no])[1])[0].ToString());
 						}
 						else
 						{
@@ -478,7 +478,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_ADD_FILL:    //ANTENNA:UF:ADD:FILL<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modestableaddress:    //ANTENNA:UF:ADD:FILL<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// At most 8 hex digits are accepted, which is 32 bits; the parsed value is
@@ -487,7 +487,7 @@ namespace SDX2000
 					{
 						if (long.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString(), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out uf_hi))
 						{
-							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.UF_ADD_FILL + "," + ((ArrayList)((object[])lparsed[command_no])[1])[0].ToString());
+							command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSTableAddress + "," + ((ArrayList)((object[])lparsed[command_no])[1])[0].ToString());
 						}
 						else
 						{
@@ -505,7 +505,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_FORMAT:    //ANTENNA:UF:FORMAT<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modestablestyle:    //ANTENNA:UF:FORMAT<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					if ((String.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "SHORT") == 0) ||//ANTENNA:UF:FORMAT<sp>SHORT
@@ -524,10 +524,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_FORMAT_Q:    //ANTENNA:UF:FORMAT?
+			case (uint)CommandDictionary.eSDXActions.modestablequery:    //ANTENNA:UF:FORMAT?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.UF_FORMAT_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSTableQuery);
 				}
 				else
 				{
@@ -535,14 +535,14 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_ID:    //ANTENNA:UF:ID<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modessync:    //ANTENNA:UF:ID<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					command = Utility.ByteSingleParameterDecoder(firstReadQualifier,
 						1,
 						32,
 						"SDXMODES ",
-						(byte)mode_commands.UF_ID,
+						(byte)eSDXModeSCmds.ModeSSync,
 						"",
 						printableCommand);
 				}
@@ -552,10 +552,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_ID_Q:    //ANTENNA:UF:ID?
+			case (uint)CommandDictionary.eSDXActions.modessyncquery:    //ANTENNA:UF:ID?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.UF_ID_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSSyncQuery);
 				}
 				else
 				{
@@ -563,7 +563,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_LEVEL:    //ANTENNA:UF:LEVEL<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesprepulsepos:    //ANTENNA:UF:LEVEL<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// table_type is reused here as a scratch Int16 for the level. Text outside the
@@ -596,7 +596,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_LEVEL_Q:    //ANTENNA:UF:LEVEL?
+			case (uint)CommandDictionary.eSDXActions.modesprepulseposquery:    //ANTENNA:UF:LEVEL?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
 					// Unlike most queries here, this read is not passed to the device.
@@ -608,7 +608,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_SOURCE:    //ANTENNA:UF:SOURCE<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesaddress:    //ANTENNA:UF:SOURCE<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					if ((String.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "SQUITTER") == 0) ||//ANTENNA:UF:SOURCE<sp>SQUITTER
@@ -627,10 +627,10 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_SOURCE_Q:    //ANTENNA:UF:SOURCE?
+			case (uint)CommandDictionary.eSDXActions.modesaddressquery:    //ANTENNA:UF:SOURCE?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
-					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)mode_commands.UF_SOURCE_Q);
+					command = Encoding.ASCII.GetBytes("SDXMODES " + (byte)eSDXModeSCmds.ModeSAddressQuery);
 				}
 				else
 				{
@@ -638,7 +638,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_VHF:    //ANTENNA:UF:VHF<sp><qm>   
+			case (uint)CommandDictionary.eSDXActions.modesextsquitter:    //ANTENNA:UF:VHF<sp><qm>   
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					if ((String.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "ON") == 0) ||//ANTENNA:UF:VHF<sp>ON
@@ -657,7 +657,7 @@ namespace SDX2000
 				}
 				query = eRGSTypeOfQuery.IsASet;
 				break;
-			case (uint)eANT_SDXCommands.ANT_SDX_UF_VHF_Q:    //ANTENNA:UF:VHF?
+			case (uint)CommandDictionary.eSDXActions.modesextsquitterquery:    //ANTENNA:UF:VHF?
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 				{
 					command = Utility.SDXNOTSUPPORTED();

@@ -1,5 +1,3 @@
-using TPGE;
-using TPGE.Util;
 using System.IO.Ports;
 
 namespace SDX2000

@@ -1088,7 +1088,15 @@ namespace DaldaNor
     {
         JustInAnswer,
         NoAnswer,
-        NoJustInAnswer
+        NoJustInAnswer,
+        Standard,
+        NORMAL_REMOTE_COMMAND,
+        NotQuery,
+        RGS_SINGLEQUERY,
+        IsASet,
+        Ionx,
+        SpecialCommand,
+        TpgeQuery
     }
     public enum eRcvdDataCols
     {
