@@ -10,11 +10,6 @@ namespace rsimulationMode {
         /// Holds four ushort values, one for each element of the squawk code.
         /// </summary>
         private ushort[] squawkCode = new ushort[4];
-        private byte[] baroairpostc;
-        private byte[] geoairpostc;
-        private byte[] surfacepostc;
-        private byte[] airnicsupcode;
-        private byte[] surfnicsupcode;
 
         List<RMTGPARAM> intrParmsList = new List<RMTGPARAM>();
 
@@ -51,10 +46,6 @@ namespace rsimulationMode {
         private double ownLng;          // and this...
 
 
-        DaldaNor.TPGEUtility mytools;
-        TPGEContainers.TPGEContainer myContainer = null;
-
-        Stime ownTime;
 
         private static Predicate<RMTGPARAM> i;
         private static Predicate<RMTGPARAM> j;

@@ -387,7 +387,7 @@ namespace rsimulationMode
         /// <summary>
         /// Explicit values are used so the numbers stay fixed if members are reordered.
         /// </summary>
-        public enum SimulationModes
+        public enum SimulationIntruderContent
         {
             VCOM = 0,
             DO317 = 1,

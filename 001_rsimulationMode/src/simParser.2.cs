@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ValidationData;
 
 namespace rsimulationMode
 {
@@ -815,10 +816,9 @@ namespace rsimulationMode
                                 {
                                     if (a.posdatavalid == (int)EValidType.VALUE_VALID)
                                     {
-                                        // This layout uses the SURFACE_POS_UATTEXT member. It is a
-                                        // separate member from the SURFACE_POS_UATEXT tag of the
-                                        // UAT message type, so the two layouts do not share that
-                                        // tag.
+                                        // This layout uses the SURFACE_POS_UATTEXT member, a
+                                        // separate name for the same TC tag as the
+                                        // SURFACE_POS_UATEXT of the UAT message type.
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_UATTEXT));
                                         // A valid surface position takes EFTC.NIC_DEFAULT here
                                         // rather than a value derived from a.nic, and an invalid

@@ -5,8 +5,6 @@ namespace rsimulationMode
 {
     public partial class simParser
     {
-        TPGEUtility mytools = new TPGEUtility();
-
         /// <summary>
         /// Returns 1 only when both flags are exactly 1.
         /// </summary>

@@ -26,7 +26,7 @@ namespace rsimulationMode {
                 for (int j = 2; j < 10; j++) {
                     // Zero bytes in the flight ID become spaces (32), so a short ID stays
                     // space-padded.
-                    identMsg[j] = a.flightId[j - 2] == 0 ? (byte)32 : a.flightId[j - 2];
+                    identMsg[j] = a.flightId[j - 2] == 0 ? (byte)32 : (byte)a.flightId[j - 2];
                 }
                 append2DspCmd(GetMessageBytes(2, identMsg), ref dspMsg, ref dspMsgIdx);
             }

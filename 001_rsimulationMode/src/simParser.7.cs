@@ -5,7 +5,7 @@ namespace rsimulationMode
 {
     public partial class simParser
     {
-        TPGEContainer myContainer;
+        TPGEContainer myContainer = new TPGEContainer();
 
         byte GetCAM(byte nt, byte tacas)
         {

@@ -11,9 +11,6 @@ namespace rsimulationMode
     /// </summary>
     public partial class simParser
     {
-        private DaldaNor.TPGEUtility mytools;
-        private TPGEContainers.TPGEContainer myContainer;
-
         /// <summary>
         /// Builds the type 0x20 emergency record for one intruder. The body layout depends on the
         /// DO-260 version and the Mode-S type: MS Fixed ends after the Mode A code, and MS Roll
@@ -145,8 +142,43 @@ namespace rsimulationMode
             createNewRI(a, ref dspMsg, ref dspMsgIdx);
             createNewHybrid(a, ref dspMsg, ref dspMsgIdx);
             createNewPositionMsg(a, ref dspMsg, ref dspMsgIdx);
+            createNewSquitterMsgs(a, ref dspMsg, ref dspMsgIdx);
+            // A record of type 0xFFFF with an empty body always closes the intruder package, so it
+            // must stay the last record appended here.
+            append2DspCmd(GetMessageBytes(0xFFFF, new byte[0]), ref dspMsg, ref dspMsgIdx);
+        }
+
+        /// <summary>
+        /// Builds the update package of an intruder active in both the stored report old and the
+        /// new report a: the id, the status and squitter flags, the position (the full record when
+        /// DoNewPositionMsg asks for one, else only coordinates and barometric altitude), the
+        /// squitter records as the create package sends them, and the closing 0xFFFF record.
+        /// </summary>
+        private void createIntruderPackage(RMTGPARAM old, RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
+        {
+            createNewId(a, ref dspMsg, ref dspMsgIdx);
+            createNewMSStatus(a, ref dspMsg, ref dspMsgIdx);
+            createNewSquittersFlag(a, ref dspMsg, ref dspMsgIdx);
+            if (DoNewPositionMsg(old.posdatavalid, a.posdatavalid, old.alttype, a.alttype, a.airground))
+            {
+                createNewPositionMsg(a, ref dspMsg, ref dspMsgIdx);
+            }
+            else
+            {
+                List<byte> coordinates = new List<byte>();
+                coordinates.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                coordinates.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.COORDINATES, coordinates.ToArray()), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.BARO_ALTITUDE, mytools.SwapFourBytes(BitConverter.GetBytes(GetAltitude(a.altvalid, a.altitude)))), ref dspMsg, ref dspMsgIdx);
+            }
+            createNewSquitterMsgs(a, ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.END_OF_LIST, new byte[0]), ref dspMsg, ref dspMsgIdx);
+        }
+
+        private void createNewSquitterMsgs(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
+        {
             // Mode values 0x01 and 0x05 get no velocity, ident, AOS, target or emergency records,
-            // only the identity, status and position records above.
+            // only the identity, status and position records.
             if (a.mode != 0x01 && a.mode != 0x05 /* not MS-Fixed */)
             {
                 createNewVelocityMsg(a, ref dspMsg, ref dspMsgIdx);
@@ -155,9 +187,6 @@ namespace rsimulationMode
                 createNewTargetMsg(a, ref dspMsg, ref dspMsgIdx);
                 createNewEMGMsg(a, ref dspMsg, ref dspMsgIdx);
             }
-            // A record of type 0xFFFF with an empty body always closes the intruder package, so it
-            // must stay the last record appended here.
-            append2DspCmd(GetMessageBytes(0xFFFF, new byte[0]), ref dspMsg, ref dspMsgIdx);
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Collections;
 using DaldaNor;
+using ValidationData;
 
 namespace rsimulationMode
 {
@@ -14,13 +15,6 @@ namespace rsimulationMode
         byte[] baroairpostc = new byte[] { (byte)0, (byte)19, (byte)15, (byte)15, (byte)13, (byte)13, (byte)9, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0 };
         byte[] geoairpostc = new byte[] { (byte)0, (byte)13, (byte)11, (byte)11, (byte)9, (byte)9, (byte)2, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0 };
         byte[] surfacepostc = new byte[] { (byte)0, (byte)2, (byte)2, (byte)2, (byte)2, (byte)2, (byte)2, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0 };
-        List<RMTGPARAM> intrParmsList = null;
-        public int LongTimeNoSee = 0;
-        public int OwnAircraftID = 0;
-        public int OwnPosSource = 0;
-        public bool ownInfoValid = false;
-        private double ownLat = 0;
-        private double ownLng = 0;
 
         private TPGEUtility mytools = new TPGEUtility();
 
