@@ -14,11 +14,11 @@ namespace TPGEContainers
         private const int SurfaceMovement = 0x18;
 
         /// <summary>
-        /// Order of the identity field bits from the most significant one: C1 A1 C2 A2 C4 A4 X B1
-        /// D1 B2 D2 B4 D4. Each entry is the digit and the bit of that digit (1, 2 or 4); X is
-        /// always 0.
+        /// The identity field bits from the most significant one, C1 A1 C2 A2 C4 A4 X B1 D1 B2 D2 B4
+        /// D4, as bit numbers of the 12-bit code (A4 A2 A1 B4 B2 B1 C4 C2 C1 D4 D2 D1 from bit 11
+        /// down); X, which is always 0, is -1.
         /// </summary>
-        private static readonly string[] IdentityBits = { "C1", "A1", "C2", "A2", "C4", "A4", "X", "B1", "D1", "B2", "D2", "B4", "D4" };
+        private static readonly int[] IdentityBits = { 3, 9, 4, 10, 5, 11, -1, 6, 0, 7, 1, 8, 2 };
 
         /// <summary>
         /// Encoded value of each attribute text, by attribute id and data type (0 for a DO-260
@@ -55,18 +55,12 @@ namespace TPGEContainers
         public int SetModeACode(ushort code, int bits)
         {
             int field = 0;
-            foreach (string bit in IdentityBits)
+            foreach (int bit in IdentityBits)
             {
-                if (bit == "X" && bits < 13)
+                if (bit < 0 && bits < 13)
                     continue;
 
-                field <<= 1;
-                if (bit != "X")
-                {
-                    int digitShift = 3 * ("DCBA".IndexOf(bit[0]));
-                    int bitShift = bit[1] == '1' ? 0 : bit[1] == '2' ? 1 : 2;
-                    field |= (code >> (digitShift + bitShift)) & 1;
-                }
+                field = field << 1 | (bit < 0 ? 0 : (code >> bit) & 1);
             }
             return field;
         }
