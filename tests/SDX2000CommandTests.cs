@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using DaldaNor;
@@ -31,6 +32,16 @@ namespace Tests
             Assert.Equal("SDXINST 4,1.5", Reply(":INST:CABLOS 1.5", eRGSTypeOfQuery.SpecialCommand));
             Assert.StartsWith("SDXERRORGREATER <:INST:CABLOS 3>", Reply(":INST:CABLOS 3", eRGSTypeOfQuery.SpecialCommand));
             Assert.StartsWith("SDXQUERYLONG <:INST? 1>", Reply(":INST? 1", eRGSTypeOfQuery.SpecialCommand));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("SDXINST 4,1.5", Reply(":INST:CABLOS 1.5", eRGSTypeOfQuery.SpecialCommand));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -88,6 +99,8 @@ namespace Tests
             Assert.Equal("DMEPARAMETERS 4,100,SDX", Reply(":DME:RANGE 100", eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND));
             Assert.StartsWith("SDXERRORGREATER", Reply(":DME:RANGE 500", eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND));
             Assert.StartsWith("SDXBADPARAMETER", Reply(":DME:RANGE", eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND));
+            Assert.Equal("DMEPARAMETERS 19,300,SDX", Reply(":DME:IDENT:DASH 300", eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND));
+            Assert.Equal("DMEPARAMETERS 38,SDX", Reply(":DME:EQU?", eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND));
         }
 
         [Fact]
@@ -95,6 +108,8 @@ namespace Tests
         {
             Assert.Equal(new[] { "SDXGEN 0,1030,SDX", "SDXINST 1" }, Send(":GEN:FREQ 1030;:INST?", out eRGSTypeOfQuery query));
             Assert.Equal(eRGSTypeOfQuery.SpecialCommand, query);
+            Assert.Equal(new[] { "SDXGEN 0,1030,SDX", "SDXINST 0,DME" }, Send(":GEN:FREQ 1030;:INST DME", out _));
+            Assert.Equal("SDXGEN 0,1030,SDX", Reply(":GEN:FREQ 1030;", eRGSTypeOfQuery.RGS_SINGLEQUERY));
             Assert.Equal("NOACTION", Reply("  \r\n", eRGSTypeOfQuery.TpgeQuery));
             Assert.Equal("NODECODE", Reply(":FOO 1", eRGSTypeOfQuery.TpgeQuery));
         }

@@ -298,10 +298,8 @@ namespace SDX2000
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            // This uses the same parameter index as case 203, but with a 150 to
-                            // 750 range instead of 0 to 8000. Both commands therefore write the
-                            // same device parameter under different limits.
-                            command = Utility.Int16SingleParameterDecoder(value, 150, 750, "DMEPARAMETERS ", (byte)2, ",SDX", command_id);
+                            // The value is checked as a 16-bit integer from 150 to 750.
+                            command = Utility.Int16SingleParameterDecoder(value, 150, 750, "DMEPARAMETERS ", (byte)19, ",SDX", command_id);
                         }
                         else
                         {
@@ -483,10 +481,7 @@ namespace SDX2000
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
-                            // This query string has an empty field before ",SDX", unlike every
-                            // other query, which has a single comma. Keep the doubled comma if the
-                            // device's expected format for this parameter index depends on it.
-                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + ((byte)38) + ",,SDX");
+                            command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + ((byte)38) + ",SDX");
                         }
                         else
                         {
@@ -582,7 +577,7 @@ namespace SDX2000
                             // from 0 to 400 gets the not-supported reply. A number outside that
                             // range gets an out-of-range error that embeds command_id in angle
                             // brackets. Text that is not a number gets the bad-parameter reply.
-                            if (double.TryParse(value, out double_value) == true)
+                            if (double.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, out double_value) == true)
                             {
                                 if (double_value >= 0.0 && double_value <= 400.0)
                                 {

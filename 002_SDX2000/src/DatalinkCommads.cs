@@ -47,13 +47,15 @@ namespace SDX2000
                 case (171):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        // The TryParse result is ignored. On failure some_number is left at 0, so
-                        // text such as "X" falls into the less-than branch rather than the
-                        // bad-parameter branch. Values beyond the Int16 range also leave it at 0.
-                        Int16.TryParse(parameter, out some_number);
+                        // Text such as "X", or a value beyond the Int16 range, fails the parse
+                        // and gets the bad-parameter reply.
                         // The accepted range is 1 to 288 inclusive. 0 and negative values report
                         // less-than, and 289 reports greater-than.
-                        if ((some_number >= (int)(1)) && (some_number <= (int)(288)))
+                        if (!Int16.TryParse(parameter, out some_number))
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
+                        }
+                        else if ((some_number >= (int)(1)) && (some_number <= (int)(288)))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
@@ -126,10 +128,10 @@ namespace SDX2000
                             // example, "ABCDE" has hex_size 2, so "AB" and "CDE" are parsed
                             // separately.
                             byte hex_size = (byte)(parameter.Length / 2);
-                            // Both halves must parse as hex. An empty parameter or a one-character
-                            // parameter leaves an empty first half, which fails and gets the
-                            // bad-parameter reply. The parsed values are not otherwise used.
-                            if ((long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
+                            // Both halves must parse as hex; a one-character parameter has no first
+                            // half and is checked by its second alone. An empty parameter fails and
+                            // gets the bad-parameter reply. The parsed values are not otherwise used.
+                            if ((hex_size == 0 || long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
                                 (long.TryParse(parameter.Substring(hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out min_hex)))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
@@ -159,7 +161,7 @@ namespace SDX2000
                         if (parameter.Length <= 6)
                         {
                             byte hex_size = (byte)(parameter.Length / 2);
-                            if ((long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
+                            if ((hex_size == 0 || long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
                                 (long.TryParse(parameter.Substring(hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out min_hex)))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
@@ -184,10 +186,10 @@ namespace SDX2000
                 case (176):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        // This uses the current culture, unlike the hex parses, so the decimal
-                        // separator follows the machine's locale. Text that does not parse is
-                        // rejected as a bad parameter, unlike the Int16 cases.
-                        if (double.TryParse(parameter, out some_number_double))
+                        // This uses the invariant culture, like the hex parses, so the decimal
+                        // separator is always '.'. Text that does not parse is rejected as a bad
+                        // parameter, as in the Int16 cases.
+                        if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
                         {
                             // Zero is accepted in addition to the range 45 to 2500. Values from
                             // just above 0 to below 45, and negative values, report less-than.
@@ -253,10 +255,12 @@ namespace SDX2000
                 case (179):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        // Same handling as 171. A failed parse leaves 0, which reports less-than,
-                        // and the range is 1 to 288.
-                        Int16.TryParse(parameter, out some_number);
-                        if ((some_number >= (int)(1)) && (some_number <= (int)(288)))
+                        // Same handling as 171. The range is 1 to 288.
+                        if (!Int16.TryParse(parameter, out some_number))
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
+                        }
+                        else if ((some_number >= (int)(1)) && (some_number <= (int)(288)))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
@@ -291,10 +295,12 @@ namespace SDX2000
                 case (181):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        // A failed parse leaves 0, which reports less-than. The accepted range is
-                        // 1 to 16.
-                        Int16.TryParse(parameter, out some_number);
-                        if ((some_number >= (int)(1)) && (some_number <= (int)(16)))
+                        // A failed parse is a bad parameter. The accepted range is 1 to 16.
+                        if (!Int16.TryParse(parameter, out some_number))
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
+                        }
+                        else if ((some_number >= (int)(1)) && (some_number <= (int)(16)))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
@@ -377,10 +383,12 @@ namespace SDX2000
                 case (185):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        // A failed parse leaves 0, which reports less-than. The accepted range is
-                        // 1 to 16.
-                        Int16.TryParse(parameter, out some_number);
-                        if ((some_number >= (int)(1)) && (some_number <= (int)(16)))
+                        // A failed parse is a bad parameter. The accepted range is 1 to 16.
+                        if (!Int16.TryParse(parameter, out some_number))
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
+                        }
+                        else if ((some_number >= (int)(1)) && (some_number <= (int)(16)))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
@@ -403,10 +411,12 @@ namespace SDX2000
                 case (186):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        // A failed parse leaves 0, which reports less-than. The accepted range is
-                        // 1 to 18.
-                        Int16.TryParse(parameter, out some_number);
-                        if ((some_number >= (int)(1)) && (some_number <= (int)(18)))
+                        // A failed parse is a bad parameter. The accepted range is 1 to 18.
+                        if (!Int16.TryParse(parameter, out some_number))
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
+                        }
+                        else if ((some_number >= (int)(1)) && (some_number <= (int)(18)))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
@@ -429,10 +439,12 @@ namespace SDX2000
                 case (187):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        // A failed parse leaves 0, which reports less-than. The accepted range is
-                        // 1 to 18.
-                        Int16.TryParse(parameter, out some_number);
-                        if ((some_number >= (int)(1)) && (some_number <= (int)(18)))
+                        // A failed parse is a bad parameter. The accepted range is 1 to 18.
+                        if (!Int16.TryParse(parameter, out some_number))
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
+                        }
+                        else if ((some_number >= (int)(1)) && (some_number <= (int)(18)))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
@@ -546,7 +558,7 @@ namespace SDX2000
                         if (parameter.Length <= 28)
                         {
                             byte hex_size = (byte)(parameter.Length / 2);
-                            if ((long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
+                            if ((hex_size == 0 || long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
                                 (long.TryParse(parameter.Substring(hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out min_hex)))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
@@ -575,7 +587,7 @@ namespace SDX2000
                         {
                             // The same two-half hex check as 175, allowing up to 6 characters.
                             byte hex_size = (byte)(parameter.Length / 2);
-                            if ((long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
+                            if ((hex_size == 0 || long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
                                 (long.TryParse(parameter.Substring(hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out min_hex)))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
@@ -620,8 +632,11 @@ namespace SDX2000
                 case (194):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        Int16.TryParse(parameter, out some_number);
-                        if ((some_number >= (int)(1)) && (some_number <= (int)(1)))
+                        if (!Int16.TryParse(parameter, out some_number))
+                        {
+                            command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
+                        }
+                        else if ((some_number >= (int)(1)) && (some_number <= (int)(1)))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
@@ -645,8 +660,8 @@ namespace SDX2000
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The accepted range is 0.1 to 63 inclusive. The number is parsed with the
-                        // current culture.
-                        if (double.TryParse(parameter, out some_number_double))
+                        // invariant culture.
+                        if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
                         {
                             if ((some_number_double >= (0.1)) && (some_number_double <= (63)))
                             {
@@ -676,7 +691,7 @@ namespace SDX2000
                 case (196):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        if (double.TryParse(parameter, out some_number_double))
+                        if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
                         {
                             // The lower bound is 0.05 here, lower than the 0.1 used in the
                             // neighbouring timeouts.
@@ -708,7 +723,7 @@ namespace SDX2000
                 case (197):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        if (double.TryParse(parameter, out some_number_double))
+                        if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
                         {
                             // The accepted range is 0.1 to 63 inclusive.
                             if ((some_number_double >= (0.1)) && (some_number_double <= (63)))
@@ -738,7 +753,7 @@ namespace SDX2000
                 case (198):
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        if (double.TryParse(parameter, out some_number_double))
+                        if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
                         {
                             if ((some_number_double >= (0.1)) && (some_number_double <= (0.1)))
                             {
@@ -785,7 +800,7 @@ namespace SDX2000
                         if (parameter.Length <= 6)
                         {
                             byte hex_size = (byte)(parameter.Length / 2);
-                            if ((long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
+                            if ((hex_size == 0 || long.TryParse(parameter.Substring(0, hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out max_hex)) &&
                                 (long.TryParse(parameter.Substring(hex_size), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out min_hex)))
                             {
                                 command = Utility.SDXNOTSUPPORTED();

@@ -284,7 +284,7 @@ namespace SDX2000
                     {
                         // The value is range-checked so the reply tells the user whether it is out
                         // of range, but even a valid value returns "not supported".
-                        if (double.TryParse(param1, out result) == true)
+                        if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
                         {
                             // Inclusive 3 to 27; below 3 gives the less reply and above 27 the
                             // greater reply.
@@ -322,7 +322,7 @@ namespace SDX2000
                 case (byte)'T':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        if (double.TryParse(param1, out result) == true)
+                        if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
                         {
                             // Inclusive -10 to 10.
                             if ((result >= -10.0) && (result <= 10.0))
@@ -352,7 +352,7 @@ namespace SDX2000
                 case (byte)'U':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        if (double.TryParse(param1, out result) == true)
+                        if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
                         {
                             // Inclusive 2 to 50.
                             if ((result >= 2.0) && (result <= 50.0))
@@ -382,7 +382,7 @@ namespace SDX2000
                 case (byte)'W':
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        if (double.TryParse(param1, out result) == true)
+                        if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
                         {
                             // Same -10 to 10 check as 'T', and likewise never sent to the device.
                             if ((result >= -10.0) && (result <= 10.0))

@@ -454,9 +454,9 @@ namespace SDX2000
 						byte isplit = (byte)(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().Length / 2);
 
 						// Both halves are parsed only to check them; the original text, with its
-						// case and any leading zeros, is what gets sent. An empty string fails the
-						// parse and gets bad-parameter.
-						if ((long.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().Substring(0, isplit), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out uf_hi)) &&
+						// case and any leading zeros, is what gets sent. A single digit has no high
+						// half. An empty string fails the parse and gets bad-parameter.
+						if ((isplit == 0 || long.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().Substring(0, isplit), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out uf_hi)) &&
 							(long.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().Substring(isplit), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out uf_lo)))
 						{
 							// The parameter is sent without upper-casing, as the client typed it.

@@ -52,9 +52,10 @@ namespace SDX2000
                     {
                         // Enum.Parse is case-sensitive, so the argument is upper-cased first. An
                         // unknown name throws, and the caller's catch turns that into "NODECODE".
-                        // A numeric string is also accepted by Enum.Parse.
+                        // A numeric string is also accepted by Enum.Parse, so only a defined
+                        // value is sent.
                         enumint = Convert.ToInt16(Enum.Parse(typeof(DaldaNor.eSDXPulseVariable), spar));
-                        if (enumint >= 0)
+                        if (Enum.IsDefined(typeof(DaldaNor.eSDXPulseVariable), (int)enumint))
                         {
                             // Byte 0x00 formats as "0", so a variable whose enum value is 3 yields
                             // "SDXPULSE 0,3".

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Text;
 using System.Runtime.InteropServices;
 
@@ -280,7 +281,7 @@ namespace SDX2000
                     }
                 }
                 string UpperString = strIn.ToUpper();
-                string[] CommandArray = UpperString.Split(new Char[] { ';' });
+                string[] CommandArray = UpperString.Split(new Char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 
                 for (int i = 0; i < CommandArray.Length; i++)
                 {
@@ -290,13 +291,17 @@ namespace SDX2000
                         // A later segment starts with a bare token and no prefix. The text up to
                         // the first ':' or space after its first character is kept as str. For
                         // example, "C 5" gives str "C". Only the rest is passed to GetPrefixes,
-                        // and its result is appended to str. An empty segment, such as one from a
-                        // trailing ';', throws here and ends in the catch.
+                        // and its result is appended to str. A rest with no ':' is the argument
+                        // text itself, so "C 5" keeps "5". Empty segments, such as one from a
+                        // trailing ';', are dropped by the split.
                         index = StringParser(CommandArray[i].Substring(1));
                         string str = CommandArray[i].Substring(0, index + 1);
 
                         CommandArray[i] = CommandArray[i].Substring(index + 1);
-                        GetPrefixes(CommandArray[i], ref fullstr, ref lparents, ref lcarguments, ref lpparents, ref lpchild);
+                        if (!GetPrefixes(CommandArray[i], ref fullstr, ref lparents, ref lcarguments, ref lpparents, ref lpchild) && CommandArray[i].Trim().Length > 0)
+                        {
+                            lcarguments.Add(CommandArray[i].Replace(" ", ""));
+                        }
                         fullstr = str + fullstr;
 
                     }
@@ -416,13 +421,13 @@ namespace SDX2000
             {
                 if (!((ArrayList)lparsed[1])[0].ToString().Contains(","))
                 {
-                    // double.TryParse uses the current culture, so the decimal separator accepted
-                    // follows that culture.
-                    if (double.TryParse(((ArrayList)lparsed[1])[0].ToString(), out dtemp))
+                    // Numbers are read and written with the invariant culture, so the decimal
+                    // separator is always '.', whatever the machine's locale.
+                    if (double.TryParse(((ArrayList)lparsed[1])[0].ToString(), CultureInfo.InvariantCulture, out dtemp))
                     {
                         if (dtemp >= minimum && dtemp <= maximum)
                         {
-                            command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString() + suffix);
+                            command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString(CultureInfo.InvariantCulture) + suffix);
 
                         }
                         else
@@ -441,11 +446,11 @@ namespace SDX2000
 
                     if (enumarray.Length >= 2)
                     {
-                        if (double.TryParse(enumarray[0], out dtemp) && double.TryParse(enumarray[1], out dtemp2))
+                        if (double.TryParse(enumarray[0], CultureInfo.InvariantCulture, out dtemp) && double.TryParse(enumarray[1], CultureInfo.InvariantCulture, out dtemp2))
                         {
                             if (dtemp >= minimum && dtemp <= maximum && dtemp2 >= minimum && dtemp2 <= maximum)
                             {
-                                command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString() + "," + dtemp2.ToString() + suffix);
+                                command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString(CultureInfo.InvariantCulture) + "," + dtemp2.ToString(CultureInfo.InvariantCulture) + suffix);
                             }
                             else
                             {
@@ -483,11 +488,11 @@ namespace SDX2000
             {
                 if (!((ArrayList)lparsed[1])[0].ToString().Contains(","))
                 {
-                    if (double.TryParse(((ArrayList)lparsed[1])[0].ToString(), out dtemp))
+                    if (double.TryParse(((ArrayList)lparsed[1])[0].ToString(), CultureInfo.InvariantCulture, out dtemp))
                     {
                         if (dtemp >= minimum && dtemp <= maximum)
                         {
-                            command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString() + suffix);
+                            command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString(CultureInfo.InvariantCulture) + suffix);
 
                         }
                         else
@@ -506,11 +511,11 @@ namespace SDX2000
 
                     if (enumarray.Length >= 2)
                     {
-                        if (double.TryParse(enumarray[0], out dtemp) && double.TryParse(enumarray[1], out dtemp2))
+                        if (double.TryParse(enumarray[0], CultureInfo.InvariantCulture, out dtemp) && double.TryParse(enumarray[1], CultureInfo.InvariantCulture, out dtemp2))
                         {
                             if (dtemp >= minimum2 && dtemp <= maximum2 && dtemp2 >= minimum2 && dtemp2 <= maximum2)
                             {
-                                command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString() + "," + dtemp2.ToString() + suffix);
+                                command = Encoding.ASCII.GetBytes(EncodeParameter + (command_number).ToString() + "," + dtemp.ToString(CultureInfo.InvariantCulture) + "," + dtemp2.ToString(CultureInfo.InvariantCulture) + suffix);
                             }
                             else
                             {

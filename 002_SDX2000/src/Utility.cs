@@ -48,20 +48,20 @@ namespace SDX2000
         }
 
         /// <summary>
-        /// Parses with double.TryParse under the current culture, so the decimal separator and the
-        /// text written back by result.ToString() both follow that culture. Both bounds are
-        /// inclusive. Example: "1030" with 952..1223 and number 0 gives "SDXGEN 0,1030,SDX".
+        /// Parses and writes back with the invariant culture, so the decimal separator is always
+        /// '.' and never collides with the ',' between fields. Both bounds are inclusive.
+        /// Example: "1030" with 952..1223 and number 0 gives "SDXGEN 0,1030,SDX".
         /// </summary>
         public static byte[] DoubleSingleParameterDecoder(string valueStr, double minimum, double maximum, string EncodeParameter, byte command_number, string suffix, string error_message)
         {
             double result = 0.0;
             // Text that does not parse, including empty or null, gives the bad-parameter reply
             // rather than a range error.
-            if (double.TryParse(valueStr, out result))
+            if (double.TryParse(valueStr, System.Globalization.CultureInfo.InvariantCulture, out result))
             {
                 if ((result >= minimum) && (result <= maximum))
                 {
-                    return (System.Text.Encoding.ASCII.GetBytes(EncodeParameter + command_number.ToString() + "," + result.ToString() + suffix));
+                    return (System.Text.Encoding.ASCII.GetBytes(EncodeParameter + command_number.ToString() + "," + result.ToString(System.Globalization.CultureInfo.InvariantCulture) + suffix));
                 }
                 else if (result < minimum)
                 {
