@@ -138,10 +138,13 @@ namespace Tests
         {
             simParser.RMTGPARAM report = Airborne();
             report.mode = 1;
+            report.cprencoding = 1;
 
             byte[] stream = Update(report, new ArrayList());
 
             Assert.Equal(new[] { 0x0, 0xF, 0x17, 0xE, 0x18, 0x12, 0x19, 0x1A, 0x21, 0x1B, 0xFFFF }, Ids(stream));
+            // Mode 1 takes no squitter flag but bit 5, whatever the CPR encoding.
+            Assert.Equal(new byte[] { 0x00, 0x20 }, Data(stream, 0x18));
         }
 
         [Fact]

@@ -602,7 +602,7 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((short)(a.ss < 0 || a.ss > (int)ESurveillanceStatus.EXTENDED_EMERGENCY_SIT ? 0 : a.ss)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_UATEXT_SAF));
-                                                        msgData.AddRange(GetShort((short)(a.saf < 0 || a.saf > 3 ? 0 : a.saf)));
+                                                        msgData.AddRange(GetShort((short)(a.saf < 0 || a.saf > 1 ? 0 : a.saf)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_UATEXT_ALTITUDE));
                                                         msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));

@@ -947,7 +947,7 @@ namespace rsimulationMode
                                             msgBody.AddRange(GetShort(21));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
                                             msgBody.AddRange(GetShort(9));
-                                            msgBody.AddRange(GetShort(param.vrsource));
+                                            msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
                                             msgBody.AddRange(GetShort(10));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
                                             msgBody.AddRange(GetShort(11));

@@ -531,7 +531,7 @@ namespace rsimulationMode
             squittersFlag &= (UInt16)(~tempData);
             if (a.squitter == 1)
             {
-                squittersFlag |= (UInt16)(((((a.mode != (byte)TargetModeType.AIRBORNE_900 && a.mode != (byte)TargetModeType.GROUND_SURFACE) && (a.cprencoding == 0)) || (a.cprencoding == 1)) ? 1 : 0) << 1);
+                squittersFlag |= (UInt16)((((a.mode != (byte)TargetModeType.AIRBORNE_900 && a.mode != (byte)TargetModeType.GROUND_SURFACE) && ((a.cprencoding == 0) || (a.cprencoding == 1))) ? 1 : 0) << 1);
             }
             tempData = 0x4;
             squittersFlag &= (UInt16)(~tempData);

@@ -164,9 +164,7 @@ namespace rsimulationMode
                                 tmp1.AddRange(GetShort(12)); tmp1.AddRange(GetShort((a.baltcode < 0 || a.baltcode > 1) ? (short)0 : (short)a.baltcode));
                                 tmp1.AddRange(GetShort(13)); tmp1.AddRange(GetShort((a.sil < 0 || a.sil > 3) ? (short)0 : (short)a.sil));
                                 tmp1.AddRange(GetShort(14)); tmp1.AddRange(GetShort(0));
-                                // In this non-subtype-1 branch of version 2 type 4, imf is checked
-                                // against 0..3. The subtype 1 branch below checks it against 0..1.
-                                tmp1.AddRange(GetShort(35)); tmp1.AddRange(GetShort((a.imf < 0 || a.imf > 3) ? (short)0 : (short)a.imf));
+                                tmp1.AddRange(GetShort(35)); tmp1.AddRange(GetShort((a.imf < 0 || a.imf > 1) ? (short)0 : (short)a.imf));
                                 tmp1.AddRange(GetShort(15)); tmp1.AddRange(GetShort(GetCAM(a.nottcas, a.tcasresolution)));
                                 tmp1.AddRange(GetShort(16)); tmp1.AddRange(GetShort((a.emg < 0 || a.emg > 7) ? (short)0 : (short)a.emg));
                                 break;
