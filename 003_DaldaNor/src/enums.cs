@@ -55,7 +55,7 @@ namespace DaldaNor
             }
             else
             {
-                fmt = fmt.ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+                fmt = fmt?.ToUpper(System.Globalization.CultureInfo.InvariantCulture);
                 // Int32.ToString uses the current culture's decimal digits. A negative value keeps
                 // its sign, and padding goes in front of it: -5 becomes "0000-5".
                 messge = arg.ToString();
