@@ -28,27 +28,26 @@ namespace rsimulationMode
         private float GetVelocity(byte subtype, float vvalue)
         {
             float result = vvalue;
-            byte b = subtype;
-            switch (b)
+            switch (subtype)
             {
                 case 0:
                 case 1:
                 case 5:
                 case 6:
                 case 7:
-                    result = (float)((double)(vvalue > 1446.0 ? 1446f : vvalue));
+                    result = vvalue > 1446f ? 1446f : vvalue;
                     break;
                 case 2:
-                    result = (float)((double)(vvalue > 5782.0 ? 5782f : vvalue));
+                    result = vvalue > 5782f ? 5782f : vvalue;
                     break;
                 case 3:
-                    result = (float)((double)(vvalue > 1022.0 ? 1022f : vvalue));
+                    result = vvalue > 1022f ? 1022f : vvalue;
                     break;
                 case 4:
-                    result = (float)((double)(vvalue > 4088.0 ? 4088f : vvalue));
+                    result = vvalue > 4088f ? 4088f : vvalue;
                     break;
                 default:
-                    result = (float)((double)(vvalue > 5782.0 ? 5782f : vvalue));
+                    result = vvalue > 5782f ? 5782f : vvalue;
                     break;
             }
             return result;
@@ -77,11 +76,9 @@ namespace rsimulationMode
         {
             ew = 0.0;
             ns = 0.0;
-            byte b = airground;
-            if (b == 0)
+            if (airground == 0)
             {
-                byte b2 = movement;
-                if (b2 != 1)
+                if (movement != 1)
                 {
                     if (headingdatavalid != 1)
                     {
@@ -95,17 +92,15 @@ namespace rsimulationMode
                     // movmisc 0 leaves both outputs at zero.
                     if (headingdatavalid == 1 && movmisc != 0)
                     {
-                        byte b3 = do260version;
                         // For do260version 2, only movmisc 2 gives a nonzero speed (175); any
                         // other value gives 0.
-                        if (b3 != 2)
+                        if (do260version != 2)
                         {
-                            byte b4 = movmisc;
-                            if (b4 != 2)
+                            if (movmisc != 2)
                             {
                                 // For other versions, movmisc 2 gives 0.125, 3 gives 176, and
                                 // anything else gives 0.
-                                if (b4 != 3)
+                                if (movmisc != 3)
                                 {
                                     mytools.GetRectFromPolar(heading, 0.0, ref ew, ref ns);
                                 }
@@ -121,8 +116,7 @@ namespace rsimulationMode
                         }
                         else
                         {
-                            byte b5 = movmisc;
-                            if (b5 == 2)
+                            if (movmisc == 2)
                             {
                                 mytools.GetRectFromPolar(heading, 175.0, ref ew, ref ns);
                             }
@@ -140,7 +134,7 @@ namespace rsimulationMode
                 // by subtype first.
                 if (headingdatavalid == 1 && velocitydatavalid == 1)
                 {
-                    mytools.GetRectFromPolar(heading, (double)this.GetVelocity(velocitysubtype, velocity), ref ew, ref ns);
+                    mytools.GetRectFromPolar(heading, GetVelocity(velocitysubtype, velocity), ref ew, ref ns);
                 }
             }
         }
