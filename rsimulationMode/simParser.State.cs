@@ -44,10 +44,5 @@ namespace rsimulationMode {
         /// </summary>
         private double ownLat;          // We also need this for intr distance calc
         private double ownLng;          // and this...
-
-
-
-        private static Predicate<RMTGPARAM> i;
-        private static Predicate<RMTGPARAM> j;
     }
 }
