@@ -18,9 +18,6 @@ namespace rsimulationMode
             // Each entry is a pair of 16-bit values from GetShort: an item id first, then its
             // value, so the list length is always a multiple of two shorts.
             List<byte> msgList = new List<byte>();
-            // Type id under which GetMessageBytes wraps the whole pair list before it goes into
-            // the signal-processor command buffer.
-            ushort tlvTypeID = 31;
             // Only the results 1 and 4 produce output; any other mode leaves msgList empty, and
             // nothing is appended.
             byte modeValue = GetMSType(a.mode);
@@ -44,8 +41,6 @@ namespace rsimulationMode
                         // Version 1 message set. It opens with the same four-short header as every
                         // other branch: item 0 with value 31, then item 1 with the subtype.
                         case 1:
-                            // The header value 31 here matches tlvTypeID. It is written as a
-                            // literal, so both must be changed together.
                             msgList.AddRange(GetShort(0));
                             msgList.AddRange(GetShort(31));
                             msgList.AddRange(GetShort(1));
@@ -912,7 +907,7 @@ namespace rsimulationMode
             // An empty list means modeValue was neither 1 nor 4. In that case no block is
             // appended, and dspMsg and dspMsgIdx stay unchanged.
             if (msgList.Count > 0)
-                append2DspCmd(GetMessageBytes(tlvTypeID, msgList.ToArray()), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes((ushort)DspMsgID.AOS, msgList.ToArray()), ref dspMsg, ref dspMsgIdx);
         }
         #endregion
     }

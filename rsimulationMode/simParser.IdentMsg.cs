@@ -28,7 +28,7 @@ namespace rsimulationMode {
                     // space-padded.
                     identMsg[j] = a.flightId[j - 2] == 0 ? (byte)32 : (byte)a.flightId[j - 2];
                 }
-                append2DspCmd(GetMessageBytes(2, identMsg), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes((ushort)DspMsgID.FLIGHT_ID, identMsg), ref dspMsg, ref dspMsgIdx);
             }
         }
         byte GetAirNICSupCode(byte nic) {

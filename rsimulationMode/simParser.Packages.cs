@@ -12,14 +12,13 @@ namespace rsimulationMode
     public partial class simParser
     {
         /// <summary>
-        /// Builds the type 0x20 emergency record for one intruder. The body layout depends on the
+        /// Builds the AIRCRAFT_STATUS emergency record for one intruder. The body layout depends on the
         /// DO-260 version and the Mode-S type: MS Fixed ends after the Mode A code, and MS Roll
         /// Call adds the IMF field after it.
         /// </summary>
         private void createNewEMGMsg(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
         {
             List<byte> l = new List<byte>();
-            UInt16 type = 0x20;
             byte mstype = GetMSType(a.mode);
             byte[] code = GetModeACode(a.mode, a.modeacode, a.identsa);
 
@@ -127,7 +126,7 @@ namespace rsimulationMode
             // A mode type other than 0x01 or 0x04 leaves the list empty, so no emergency record is
             // appended at all.
             if (l.Count > 0)
-                append2DspCmd(GetMessageBytes(type, l.ToArray()), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.AIRCRAFT_STATUS, l.ToArray()), ref dspMsg, ref dspMsgIdx);
         }
 
         private void createNewIntruderPackage(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
@@ -143,9 +142,9 @@ namespace rsimulationMode
             createNewHybrid(a, ref dspMsg, ref dspMsgIdx);
             createNewPositionMsg(a, ref dspMsg, ref dspMsgIdx);
             createNewSquitterMsgs(a, ref dspMsg, ref dspMsgIdx);
-            // A record of type 0xFFFF with an empty body always closes the intruder package, so it
+            // An END_OF_LIST record with an empty body always closes the intruder package, so it
             // must stay the last record appended here.
-            append2DspCmd(GetMessageBytes(0xFFFF, new byte[0]), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.END_OF_LIST, new byte[0]), ref dspMsg, ref dspMsgIdx);
         }
 
         /// <summary>

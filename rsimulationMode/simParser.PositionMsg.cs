@@ -2453,10 +2453,10 @@ namespace rsimulationMode
             if (msgData.Count > 0)
             {
                 // Every position update is passed to GetMessageBytes with the same identifier
-                // 0x1B, and the result goes to append2DspCmd. dspMsg and dspMsgIdx are passed by
+                // AIRBORNE_POSITION, and the result goes to append2DspCmd. dspMsg and dspMsgIdx are passed by
                 // ref, so the callee may replace the array or advance the index for the next
                 // command.
-                append2DspCmd(GetMessageBytes(0x1B, msgData.ToArray()), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.AIRBORNE_POSITION, msgData.ToArray()), ref dspMsg, ref dspMsgIdx);
             }
 
         }

@@ -11,7 +11,7 @@ namespace rsimulationMode
     public partial class simParser
     {
 		/// <summary>
-		/// Builds the parameter message (sub id 30) for a newly created target and appends it to
+		/// Builds the parameter message (TARGET_STATUS_REPORT) for a newly created target and appends it to
 		/// dspMsg at dspMsgIdx. The body is a flat run of pairs: an id written with GetShort, then
 		/// its value. Each value is either a GetShort or four bytes from a float passed through
 		/// mytools.SwapFourBytes. The ids sent, and their order, depend on do260version, the type
@@ -20,9 +20,6 @@ namespace rsimulationMode
 		private void createNewTargetMsg(RMTGPARAM a,ref byte[] dspMsg,ref int dspMsgIdx)
         {
             List<Byte> tmp1 = new List<Byte>();
-            // Every field list below goes out under this single sub id, whatever version or type
-            // produced it.
-            ushort sub = 30;
             byte type = GetMSType(a.mode);
             switch (a.do260version)
             {
@@ -198,7 +195,7 @@ namespace rsimulationMode
             // Nothing is appended when the version or type matched no case, because then no pair
             // was added and tmp1 is empty. An unknown do260version or a GetMSType result other
             // than 1 or 4 therefore sends no message at all.
-            if (tmp1.Count > 0) append2DspCmd(GetMessageBytes(sub, tmp1.ToArray()), ref dspMsg, ref dspMsgIdx);
+            if (tmp1.Count > 0) append2DspCmd(GetMessageBytes((UInt16)DspMsgID.TARGET_STATUS_REPORT, tmp1.ToArray()), ref dspMsg, ref dspMsgIdx);
         }
     }
 }

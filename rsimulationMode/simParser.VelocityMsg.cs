@@ -23,12 +23,10 @@ namespace rsimulationMode
             // Whether anything is sent is decided only by whether this list is empty at the end. A
             // branch meant to produce a report must add at least one pair.
             List<byte> msgBody = new List<byte>();
-            // Each branch sets the size again: 29 for subtypes 3 and 4, 28 for all other subtypes.
-            // It follows the subtype only, not the number of pairs. For example, a tisbtype 0x01
-            // layout with vrsource 1 carries different fields than one with vrsource 0, yet both
-            // get the same size. The starting 28 only remains when the body stays empty, and then
-            // it is never used.
-            byte messageSize = 28;
+            // Each branch sets the message id again: VELOCITY_SUBTYPE34 for subtypes 3 and 4,
+            // VELOCITY_SUBTYPE12 for all other subtypes. The starting value only remains when the
+            // body stays empty, and then it is never used.
+            UInt16 messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
             //get the message group type
             byte msgType = GetMSType(param.mode);
 
@@ -75,7 +73,7 @@ namespace rsimulationMode
                                 // validity, heading, airspeed type and airspeed use tags 18 to 21,
                                 // and the vertical-rate pairs use 9 to 11.
                                 case 0x01:
-                                    messageSize = 29;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                     // Every layout opens with tag 0 carrying the constant 19,
                                     // followed by tag 1 carrying the subtype as given.
                                     msgBody.AddRange(GetShort(0));
@@ -146,7 +144,7 @@ namespace rsimulationMode
                                         // vertical rate 10. After these, the pairs depend on
                                         // vrsource.
                                         case 0x01:
-                                            messageSize = 29;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -208,7 +206,7 @@ namespace rsimulationMode
                                         // tags as the group 0x01 layout, including icf under tag
                                         // 2.
                                         default:
-                                            messageSize = 29;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -245,7 +243,7 @@ namespace rsimulationMode
                                 // Group 0x04 matches group 0x01 pair for pair, except that tag 2
                                 // carries imf instead of icf.
                                 case 0x04:
-                                    messageSize = 29;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -279,13 +277,13 @@ namespace rsimulationMode
                                     break;
                             }
                             break;
-                        // Ground-speed layouts for every subtype other than 3 and 4, with a size
-                        // of 28.
+                        // Ground-speed layouts for every subtype other than 3 and 4, sent as
+                        // VELOCITY_SUBTYPE12.
                         default:
                             switch (msgType)
                             {
                                 case 0x01:
-                                    messageSize = 28;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -344,7 +342,7 @@ namespace rsimulationMode
                                         // 7 and 8. vrsource goes under tag 15, the tag that the
                                         // airspeed variant of this layout uses for hrd.
                                         case 0x01:
-                                            messageSize = 28;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -400,7 +398,7 @@ namespace rsimulationMode
                                         // Any tisbtype other than 1 or 2 falls back to the group
                                         // 0x01 ground-speed pairs with icf under tag 2.
                                         default:
-                                            messageSize = 28;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -437,7 +435,7 @@ namespace rsimulationMode
                                 // Group 0x04 ground-speed layout. imf replaces icf under tag 2,
                                 // and ifrflag is still sent under tag 3 in version 1.
                                 case 0x04:
-                                    messageSize = 28;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -478,8 +476,8 @@ namespace rsimulationMode
                 case 2:
                     switch (param.velocitysubtype)
                     {
-                        // Subtypes 3 and 4 take the airspeed layouts with size 29, as in version
-                        // 1.
+                        // Subtypes 3 and 4 take the airspeed layouts, sent as VELOCITY_SUBTYPE34,
+                        // as in version 1.
                         case 0x03:
                         case 0x04:
                             //Subtype 3
@@ -488,7 +486,7 @@ namespace rsimulationMode
                                 // Group 0x01 airspeed layout for version 2. icf goes under tag 2,
                                 // and tag 3 is absent.
                                 case 0x01:
-                                    messageSize = 29;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -532,7 +530,7 @@ namespace rsimulationMode
                                         // Same pairs and tags as the version 1 tisbtype 0x01
                                         // airspeed layout. Tag 3 here holds nacp, not ifrflag.
                                         case 0x01:
-                                            messageSize = 29;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -585,7 +583,7 @@ namespace rsimulationMode
                                         // sent. Versions 1 and none send the group 0x01 style
                                         // layout for such values.
                                         case 0x00:
-                                            messageSize = 29;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -620,7 +618,7 @@ namespace rsimulationMode
                                 // Group 0x04 for version 2. imf goes under tag 2, and there is no
                                 // tag 3 pair.
                                 case 0x04:
-                                    messageSize = 29;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -652,7 +650,7 @@ namespace rsimulationMode
                                     break;
                             }
                             break;
-                        // Version 2 ground-speed layouts, size 28. There is no ifrflag and tag 12
+                        // Version 2 ground-speed layouts, VELOCITY_SUBTYPE12. There is no ifrflag and tag 12
                         // is 0.
                         default:
                             switch (msgType)
@@ -660,7 +658,7 @@ namespace rsimulationMode
                                 // Group 0x01 ground speed. icf goes under tag 2, then nacv under
                                 // tag 4 with no tag 3 in between.
                                 case 0x01:
-                                    messageSize = 28;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -703,7 +701,7 @@ namespace rsimulationMode
                                         // Same as the version 1 tisbtype 0x01 ground-speed layout,
                                         // including vrsource under tag 15 and nacp under tag 3.
                                         case 0x01:
-                                            messageSize = 28;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -751,7 +749,7 @@ namespace rsimulationMode
                                         // Fallback for tisbtype other than 1 and 2. It sends the
                                         // version 2 group 0x01 pairs without tag 3.
                                         default:
-                                            messageSize = 28;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -786,7 +784,7 @@ namespace rsimulationMode
                                 // Group 0x04 ground speed for version 2. imf goes under tag 2,
                                 // with no ifrflag pair.
                                 case 0x04:
-                                    messageSize = 28;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -834,7 +832,7 @@ namespace rsimulationMode
                                 // Group 0x01 airspeed layout without a version. It matches version
                                 // 1 except for tag 12.
                                 case 0x01:
-                                    messageSize = 29;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -879,7 +877,7 @@ namespace rsimulationMode
                                         // Same pairs and tags as the versioned tisbtype 0x01
                                         // airspeed layouts. No turnind pair is sent here.
                                         case 0x01:
-                                            messageSize = 29;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -927,7 +925,7 @@ namespace rsimulationMode
                                             }
                                             break;
                                         default:
-                                            messageSize = 29;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -964,7 +962,7 @@ namespace rsimulationMode
                                 // Group 0x04 differs from group 0x01 only in sending imf under tag
                                 // 2.
                                 case 0x04:
-                                    messageSize = 29;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -998,7 +996,7 @@ namespace rsimulationMode
                                     break;
                             }
                             break;
-                        // Ground-speed layouts without a version. Size 28, with turnind under tag
+                        // Ground-speed layouts without a version, VELOCITY_SUBTYPE12, with turnind under tag
                         // 12.
                         default:
                             switch (msgType)
@@ -1006,7 +1004,7 @@ namespace rsimulationMode
                                 // Group 0x01 ground speed, with icf, ifrflag and nacv under tags
                                 // 2, 3 and 4.
                                 case 0x01:
-                                    messageSize = 28;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -1051,7 +1049,7 @@ namespace rsimulationMode
                                         // Same as the versioned tisbtype 0x01 ground-speed
                                         // layouts; turnind is not sent here.
                                         case 0x01:
-                                            messageSize = 28;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -1103,7 +1101,7 @@ namespace rsimulationMode
                                         // Fallback for tisbtype other than 1 and 2. These are the
                                         // group 0x01 pairs, including turnind.
                                         default:
-                                            messageSize = 28;
+                                            messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                             msgBody.AddRange(GetShort(0));
                                             msgBody.AddRange(GetShort(19));
                                             msgBody.AddRange(GetShort(1));
@@ -1140,7 +1138,7 @@ namespace rsimulationMode
                                 // Group 0x04 ground speed without a version. imf replaces icf, and
                                 // the rest matches group 0x01.
                                 case 0x04:
-                                    messageSize = 28;
+                                    messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
                                     msgBody.AddRange(GetShort(0));
                                     msgBody.AddRange(GetShort(19));
                                     msgBody.AddRange(GetShort(1));
@@ -1184,9 +1182,9 @@ namespace rsimulationMode
             // exactly as they were passed in.
             if (msgBody.Count > 0)
             {
-                // The chosen size and the finished body go to GetMessageBytes, and the result is
+                // The chosen message id and the finished body go to GetMessageBytes, and the result is
                 // appended at dspMsgIdx through the ref arguments.
-                append2DspCmd(GetMessageBytes(messageSize, msgBody.ToArray()), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes(messageId, msgBody.ToArray()), ref dspMsg, ref dspMsgIdx);
             }
         }
 		#endregion

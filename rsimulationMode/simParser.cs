@@ -117,7 +117,7 @@ namespace rsimulationMode
             // append DSP Command
             if (dspDataStreamLength > 0)
             {
-                append2DspCmd(GetMessageBytes(0xffff, new byte[0]), ref dspDataStream, ref dspDataStreamLength);
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.END_OF_LIST, new byte[0]), ref dspDataStream, ref dspDataStreamLength);
             }
             // Removes every entry whose squitter and reply are both zero, which after the loop
             // above is every entry.
@@ -161,7 +161,7 @@ namespace rsimulationMode
             // append DSP Command
             if (dspDataStreamLength > 0)
             {
-                append2DspCmd(GetMessageBytes(0xffff, new byte[0]), ref dspDataStream, ref dspDataStreamLength);
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.END_OF_LIST, new byte[0]), ref dspDataStream, ref dspDataStreamLength);
             }
             // Removal happens after the loop so indexes stay valid while iterating; it also drops
             // any entry already stored with squitter and reply both zero.
@@ -286,7 +286,7 @@ namespace rsimulationMode
                         // Kill intruder A.4.3.3 Kill intruder id = 0
                         createNewId(temp, ref dspMsg, ref dspMsgIdx);
                         createNewActive (0, ref dspMsg, ref dspMsgIdx);
-                        append2DspCmd(GetMessageBytes(0xffff, new byte[0]), ref dspMsg, ref dspMsgIdx);
+                        append2DspCmd(GetMessageBytes((UInt16)DspMsgID.END_OF_LIST, new byte[0]), ref dspMsg, ref dspMsgIdx);
                     }
                 }
                 else if ((temp.squitter == 0) && (temp.reply == 0))
@@ -326,7 +326,7 @@ namespace rsimulationMode
         {
             byte[] tempBytes = System.BitConverter.GetBytes((Int16)(a.intruderId));
             Array.Reverse(tempBytes);
-            append2DspCmd(GetMessageBytes(0x0, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.INTRUDER_ID, tempBytes), ref dspMsg, ref dspMsgIdx);
         }
 
         /// <summary>
@@ -343,13 +343,13 @@ namespace rsimulationMode
         {
             byte[] tempBytes = System.BitConverter.GetBytes((Int16)(GetIntruderType(a.mode)));
             Array.Reverse(tempBytes);
-            append2DspCmd(GetMessageBytes(0xf, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.INTRUDER_TYPE, tempBytes), ref dspMsg, ref dspMsgIdx);
         }
         private void createNewActive(Int16 value, ref byte[] dspMsg, ref int dspMsgIdx)
         {
             byte[] tempBytes = System.BitConverter.GetBytes(value);
             Array.Reverse(tempBytes);
-            append2DspCmd(GetMessageBytes(0x1, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.ACTIVE, tempBytes), ref dspMsg, ref dspMsgIdx);
         }
         private byte GetMSType(byte mode)
         {
@@ -502,16 +502,16 @@ namespace rsimulationMode
 
             byte[] tempBytes = System.BitConverter.GetBytes(dByte);
             Array.Reverse(tempBytes);
-            append2DspCmd(GetMessageBytes(0x17, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.MS_STATUS, tempBytes), ref dspMsg, ref dspMsgIdx);
         }
 
         private void createNewModeSAddress(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
         {
             byte mode = a.mode;
             if (mode == (byte)TargetModeType.GROUND_SURFACE)
-                append2DspCmd(GetMessageBytes(0xE, GetModeACode(a.mode, a.modeacode, a.identsa)), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.MODE_S_ADDRESS, GetModeACode(a.mode, a.modeacode, a.identsa)), ref dspMsg, ref dspMsgIdx);
             else
-                append2DspCmd(GetMessageBytes(0xE, mytools.SwapFourBytes(BitConverter.GetBytes(a.modesaa))), ref dspMsg, ref dspMsgIdx);
+                append2DspCmd(GetMessageBytes((UInt16)DspMsgID.MODE_S_ADDRESS, mytools.SwapFourBytes(BitConverter.GetBytes(a.modesaa))), ref dspMsg, ref dspMsgIdx);
         }
         /// <summary>
         /// Builds the squitter flags word, header 0x18. Every bit stays zero unless squitter is 1;
@@ -555,7 +555,7 @@ namespace rsimulationMode
 
             byte[] tempBytes = System.BitConverter.GetBytes(squittersFlag);
             Array.Reverse(tempBytes);
-            append2DspCmd(GetMessageBytes(0x18, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.SQUITTERS_FLAGS, tempBytes), ref dspMsg, ref dspMsgIdx);
 
         }
         private void createNewSL(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
@@ -565,7 +565,7 @@ namespace rsimulationMode
             int sl = (a.sl < 0 || a.sl > 7) ? 0 : a.sl;
             byte[] tempBytes = System.BitConverter.GetBytes((UInt16)(sl));
             Array.Reverse(tempBytes);
-            append2DspCmd(GetMessageBytes(0x12, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.TCAS_SL, tempBytes), ref dspMsg, ref dspMsgIdx);
         }
 
         private void createNewMOPSversion(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
@@ -610,7 +610,7 @@ namespace rsimulationMode
             byte[] tempBytes = System.BitConverter.GetBytes(dByte);
             Array.Reverse(tempBytes);
             
-            append2DspCmd(GetMessageBytes(0x19, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.MOPS_VERSION, tempBytes), ref dspMsg, ref dspMsgIdx);
         }
 
         private void createNewRI(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
@@ -622,7 +622,7 @@ namespace rsimulationMode
             UInt16 hybridData = (UInt16)tempData;
             byte[] tempBytes = System.BitConverter.GetBytes(hybridData);
             Array.Reverse(tempBytes);
-            append2DspCmd(GetMessageBytes(0x1a, tempBytes), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.RI, tempBytes), ref dspMsg, ref dspMsgIdx);
         }
         private void createNewHybrid(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
         {
@@ -640,7 +640,7 @@ namespace rsimulationMode
             hbytes = System.BitConverter.GetBytes((a.hybridenable == 1) ? (Int16)((a.hybridalt >= -20000 && a.hybridalt <= 20000) ? a.hybridalt : 0) : (Int16)0);
             Array.Reverse(hbytes);
             tempBytes.AddRange(hbytes);
-            append2DspCmd(GetMessageBytes(0x21, tempBytes.ToArray()), ref dspMsg, ref dspMsgIdx);
+            append2DspCmd(GetMessageBytes((UInt16)DspMsgID.HYBRID, tempBytes.ToArray()), ref dspMsg, ref dspMsgIdx);
 
         }
         private byte[] GetShort(Int16 value)
