@@ -28,31 +28,31 @@ namespace rsimulationMode
                     switch (mstype)
                     {
                         case 0x01:  // MS Fixed
-                            l.AddRange(GetShort(0)); //Data_Count1
+                            l.AddRange(GetShort((short)eAircraftStatusFields.FTP));
 
-                            l.AddRange(GetShort(28)); //Length1
-                            l.AddRange(GetShort(1)); //ParamType1
-                            l.AddRange(GetShort(1)); //length1_1
-                            l.AddRange(GetShort(2)); //value1_1
-                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
-                            l.AddRange(GetShort(3)); //length1_3
-                            l.AddRange(code); //value1_3
+                            l.AddRange(GetShort(28));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.ST));
+                            l.AddRange(GetShort(1));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.EMG));
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg)));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.MODA));
+                            l.AddRange(code);
                             break;
 
                         case 0x04:  // MS Roll Call
-                            l.AddRange(GetShort(0)); //Data_Count1
+                            l.AddRange(GetShort((short)eAircraftStatusFields.FTP));
 
-                            l.AddRange(GetShort(28)); //Length1
-                            l.AddRange(GetShort(1)); //ParamType1
-                            l.AddRange(GetShort(1)); //length1_1
-                            l.AddRange(GetShort(2)); //value1_1
-                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
-                            l.AddRange(GetShort(3)); //length1_3
-                            l.AddRange(code); //value1_3
-                            l.AddRange(GetShort(4)); //length1_4
+                            l.AddRange(GetShort(28));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.ST));
+                            l.AddRange(GetShort(1));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.EMG));
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg)));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.MODA));
+                            l.AddRange(code);
+                            l.AddRange(GetShort((short)eAircraftStatusFields.IMF));
                             // The IMF flag is sent only for MS Roll Call intruders and is forced
                             // to 0 unless it is 0 or 1.
-                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf))); //value1_4
+                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
                             break;
                     }
                     break;
@@ -61,29 +61,29 @@ namespace rsimulationMode
                     switch (mstype)
                     {
                         case 0x01:  // MS Fixed
-                            l.AddRange(GetShort(0)); //Data_Count1
+                            l.AddRange(GetShort((short)eAircraftStatusFields.FTP));
 
-                            l.AddRange(GetShort(28)); //Length1
-                            l.AddRange(GetShort(1)); //ParamType1
-                            l.AddRange(GetShort(1)); //length1_1
-                            l.AddRange(GetShort(2)); //value1_1
-                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
-                            l.AddRange(GetShort(3)); //length1_3
-                            l.AddRange(code); //value1_3
+                            l.AddRange(GetShort(28));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.ST));
+                            l.AddRange(GetShort(1));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.EMG));
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg)));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.MODA));
+                            l.AddRange(code);
                             break;
 
                         case 0x04:  // MS Roll Call
-                            l.AddRange(GetShort(0)); //Data_Count1
+                            l.AddRange(GetShort((short)eAircraftStatusFields.FTP));
 
-                            l.AddRange(GetShort(28)); //Length1
-                            l.AddRange(GetShort(1)); //ParamType1
-                            l.AddRange(GetShort(1)); //length1_1
-                            l.AddRange(GetShort(2)); //value1_1
-                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
-                            l.AddRange(GetShort(3)); //length1_3
-                            l.AddRange(code); //value1_3
-                            l.AddRange(GetShort(4)); //length1_4
-                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf))); //value1_4
+                            l.AddRange(GetShort(28));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.ST));
+                            l.AddRange(GetShort(1));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.EMG));
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg)));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.MODA));
+                            l.AddRange(code);
+                            l.AddRange(GetShort((short)eAircraftStatusFields.IMF));
+                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
                             break;
                     }
                     break;
@@ -92,32 +92,32 @@ namespace rsimulationMode
                     switch (mstype)
                     {
                         case 0x01:  // MS Fixed
-                            l.AddRange(GetShort(0)); //Data_Count1
+                            l.AddRange(GetShort((short)eAircraftStatusFields.FTP));
 
-                            l.AddRange(GetShort(28)); //Length1
-                            l.AddRange(GetShort(1)); //ParamType1
-                            l.AddRange(GetShort(1)); //length1_1
-                            l.AddRange(GetShort(2)); //value1_1
+                            l.AddRange(GetShort(28));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.ST));
+                            l.AddRange(GetShort(1));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.EMG));
                             // Under the default DO-260 version an MS Fixed intruder accepts
                             // emergency codes 0 to 3 only, while every other branch allows 0 to 7;
                             // values out of range are sent as 0.
-                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 3 ? 0 : a.emg))); //value1_2
-                            l.AddRange(GetShort(3)); //length1_3
-                            l.AddRange(code); //value1_3
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 3 ? 0 : a.emg)));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.MODA));
+                            l.AddRange(code);
                             break;
 
                         case 0x04:  // MS Roll Call
-                            l.AddRange(GetShort(0)); //Data_Count1
+                            l.AddRange(GetShort((short)eAircraftStatusFields.FTP));
 
-                            l.AddRange(GetShort(28)); //Length1
-                            l.AddRange(GetShort(1)); //ParamType1
-                            l.AddRange(GetShort(1)); //length1_1
-                            l.AddRange(GetShort(2)); //value1_1
-                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg))); //value1_2
-                            l.AddRange(GetShort(3)); //length1_3
-                            l.AddRange(code); //value1_3
-                            l.AddRange(GetShort(4)); //length1_4
-                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf))); //value1_4
+                            l.AddRange(GetShort(28));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.ST));
+                            l.AddRange(GetShort(1));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.EMG));
+                            l.AddRange(GetShort((short)(a.emg < 0 || a.emg > 7 ? 0 : a.emg)));
+                            l.AddRange(GetShort((short)eAircraftStatusFields.MODA));
+                            l.AddRange(code);
+                            l.AddRange(GetShort((short)eAircraftStatusFields.IMF));
+                            l.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
                             break;
                     }
                     break;

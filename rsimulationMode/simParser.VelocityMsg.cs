@@ -76,11 +76,11 @@ namespace rsimulationMode
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
                                     // Every layout opens with tag 0 carrying the constant 19,
                                     // followed by tag 1 carrying the subtype as given.
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                     // Every flag and level is checked against its range. A value
                                     // outside the range is sent as 0, not as the nearest limit. An
                                     // icf of 2 goes out as 0, not 1. The same rule holds for
@@ -88,38 +88,36 @@ namespace rsimulationMode
                                     // verticalratevalid, gnssavailable and nica (0 to 1), sil and
                                     // turnind (0 to 3), nacv (0 to 7) and nacp (0 to 15).
                                     msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                     // nacv has 0 to 7 as its range, so 8 is sent as 0.
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(18));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                     msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                    msgBody.AddRange(GetShort(19));
-                                    // The heading is narrowed to single precision before its bytes
-                                    // are taken. Every float field in the body passes through
-                                    // SwapFourBytes the same way.
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                    msgBody.AddRange(GetShort(20));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                    // Every float field in the body passes through SwapFourBytes
+                                    // the same way.
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                     msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                    msgBody.AddRange(GetShort(21));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AS));
                                     // The airspeed value comes from GetAirSpeed with
-                                    // velocitydatavalid and the narrowed velocity, not from
-                                    // velocity directly.
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                    msgBody.AddRange(GetShort(9));
+                                    // velocitydatavalid and velocity, not from velocity directly.
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                     // In versions 1 and 2, tag 12 carries a fixed 0. Only the
                                     // layouts without a version send turnind here.
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                     // The altitude difference goes in as the reversed byte array,
                                     // not through GetShort. Its length is whatever BitConverter
                                     // gives for difbaroaltitude.
@@ -145,29 +143,29 @@ namespace rsimulationMode
                                         // vrsource.
                                         case 0x01:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.IMF));
                                             msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.NACp));
                                             // nacp has 0 to 15 as its range, so 16 is sent as 0.
                                             msgBody.AddRange(GetShort((short)(param.nacp >= 0 && param.nacp <= 15 ? param.nacp : 0)));
-                                            msgBody.AddRange(GetShort(20));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.MHS));
                                             msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                            msgBody.AddRange(GetShort(21));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                            msgBody.AddRange(GetShort(22));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.MH));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.AST));
                                             msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                            msgBody.AddRange(GetShort(23));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                            msgBody.AddRange(GetShort(8));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.AS));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.GEO));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(10));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
 
                                             // The test reads the raw vrsource, but the value sent
                                             // under tag 8 was replaced by 0 when it lay outside 0
@@ -179,11 +177,11 @@ namespace rsimulationMode
                                                 // With vrsource 1, the tail is nica under 11,
                                                 // gnssavailable under 17 and the altitude difference
                                                 // under 18.
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(17));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.DSB));
                                                 msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                                msgBody.AddRange(GetShort(18));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.DBA));
                                                 msgBody.AddRange(bytDiffAlt);
                                             }
                                             else
@@ -191,14 +189,14 @@ namespace rsimulationMode
                                                 // With vrsource 0, the tail is nica, nacv under 12,
                                                 // sil under 13 and hrd under 15. No altitude
                                                 // difference is sent.
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(12));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NACv));
                                                 msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                                msgBody.AddRange(GetShort(13));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.SIL));
                                                 // sil has 0 to 3 as its range, so 4 is sent as 0.
                                                 msgBody.AddRange(GetShort((short)(param.sil >= 0 && param.sil <= 3 ? param.sil : 0)));
-                                                msgBody.AddRange(GetShort(15));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.TMHT));
                                                 msgBody.AddRange(GetShort((short)(param.hrd >= 0 && param.hrd <= 1 ? param.hrd : 0)));
                                             }
                                             break;
@@ -207,35 +205,35 @@ namespace rsimulationMode
                                         // 2.
                                         default:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                             msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.IFR));
                                             msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                             msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                            msgBody.AddRange(GetShort(18));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                             msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                            msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                            msgBody.AddRange(GetShort(20));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                             msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                            msgBody.AddRange(GetShort(21));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(10));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(11));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                            msgBody.AddRange(GetShort(12));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                             msgBody.AddRange(GetShort(0));
-                                            msgBody.AddRange(GetShort(13));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                             msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                            msgBody.AddRange(GetShort(14));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                             msgBody.AddRange(bytDiffAlt);
                                             break;
                                     }
@@ -244,35 +242,35 @@ namespace rsimulationMode
                                 // carries imf instead of icf.
                                 case 0x04:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                     msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(18));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                     msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                    msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                    msgBody.AddRange(GetShort(20));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                     msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                    msgBody.AddRange(GetShort(21));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                             }
@@ -284,45 +282,45 @@ namespace rsimulationMode
                             {
                                 case 0x01:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                     msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(5));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                     // Tags 5 and 7 both carry
                                     // GetVelocityDataValid(velocitydatavalid, headingdatavalid).
                                     // The same validity value is sent once before each speed
                                     // component.
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
                                     //Type Tc east - west velocity
-                                    msgBody.AddRange(GetShort(6));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                     // East-west speed as computed by GetEWNS, narrowed to single
                                     // precision.
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                    msgBody.AddRange(GetShort(7));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
                                     //Type Tc north - south velocity
-                                    msgBody.AddRange(GetShort(8));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                     // North-south speed from the same GetEWNS call, sent under tag
                                     // 8.
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                                 // Same tisbtype split as in the airspeed layouts: 0x02 sends
@@ -343,39 +341,39 @@ namespace rsimulationMode
                                         // airspeed variant of this layout uses for hrd.
                                         case 0x01:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.IMF));
                                             msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.NACp));
                                             msgBody.AddRange(GetShort((short)(param.nacp >= 0 && param.nacp <= 15 ? param.nacp : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.DEW));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(5));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.EWV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                            msgBody.AddRange(GetShort(6));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.DNS));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(7));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.NSV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
                                             // vrsource goes under tag 15 here, not under tag 8 as
                                             // in the airspeed variant of this layout.
-                                            msgBody.AddRange(GetShort(15));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(10));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
 
                                             // Compares the raw vrsource. An out-of-range value was
                                             // sent as 0 and lands in the else branch, matching
                                             // what was sent.
                                             if (param.vrsource == 1)
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(17));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.DSB));
                                                 msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
                                                 // The altitude difference uses tag 14 here, as in
                                                 // the group 0x01 layouts, while the airspeed variant
@@ -387,11 +385,11 @@ namespace rsimulationMode
                                             {
                                                 // With vrsource 0, the tail is nica, nacv and sil.
                                                 // Unlike the airspeed variant, no hrd pair follows.
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(12));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NACv));
                                                 msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                                msgBody.AddRange(GetShort(13));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.SIL));
                                                 msgBody.AddRange(GetShort((short)(param.sil >= 0 && param.sil <= 3 ? param.sil : 0)));
                                             }
                                             break;
@@ -399,35 +397,35 @@ namespace rsimulationMode
                                         // 0x01 ground-speed pairs with icf under tag 2.
                                         default:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                             msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.IFR));
                                             msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                             msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                            msgBody.AddRange(GetShort(5));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(6));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                            msgBody.AddRange(GetShort(7));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(8));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(10));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(11));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                            msgBody.AddRange(GetShort(12));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                             msgBody.AddRange(GetShort(0));
-                                            msgBody.AddRange(GetShort(13));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                             msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                            msgBody.AddRange(GetShort(14));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                             msgBody.AddRange(bytDiffAlt);
                                             break;
                                     }
@@ -436,35 +434,35 @@ namespace rsimulationMode
                                 // and ifrflag is still sent under tag 3 in version 1.
                                 case 0x04:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                     msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(5));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(6));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                    msgBody.AddRange(GetShort(7));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(8));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                             }
@@ -487,35 +485,35 @@ namespace rsimulationMode
                                 // and tag 3 is absent.
                                 case 0x01:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                     msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
                                     // nacv follows icf directly; version 2 has no tag 3 pair in
                                     // this layout.
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(18));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                     msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                    msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                    msgBody.AddRange(GetShort(20));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                     msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                    msgBody.AddRange(GetShort(21));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                                 // Unlike versions 1 and none, this switch has no default. Only
@@ -531,49 +529,49 @@ namespace rsimulationMode
                                         // airspeed layout. Tag 3 here holds nacp, not ifrflag.
                                         case 0x01:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.IMF));
                                             msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.NACp));
                                             msgBody.AddRange(GetShort((short)(param.nacp >= 0 && param.nacp <= 15 ? param.nacp : 0)));
-                                            msgBody.AddRange(GetShort(20));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.MHS));
                                             msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                            msgBody.AddRange(GetShort(21));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                            msgBody.AddRange(GetShort(22));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.MH));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.AST));
                                             msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                            msgBody.AddRange(GetShort(23));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                            msgBody.AddRange(GetShort(8));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.AS));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.GEO));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(10));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
 
                                             // Raw vrsource again. An out-of-range value is sent as
                                             // 0 and takes the else branch.
                                             if (param.vrsource == 1)
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(17));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.DSB));
                                                 msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                                msgBody.AddRange(GetShort(18));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.DBA));
                                                 msgBody.AddRange(bytDiffAlt);
                                             }
                                             else
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(12));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NACv));
                                                 msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                                msgBody.AddRange(GetShort(13));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.SIL));
                                                 msgBody.AddRange(GetShort((short)(param.sil >= 0 && param.sil <= 3 ? param.sil : 0)));
-                                                msgBody.AddRange(GetShort(15));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.TMHT));
                                                 msgBody.AddRange(GetShort((short)(param.hrd >= 0 && param.hrd <= 1 ? param.hrd : 0)));
                                             }
                                             break;
@@ -584,33 +582,33 @@ namespace rsimulationMode
                                         // layout for such values.
                                         case 0x00:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                             msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                             msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                            msgBody.AddRange(GetShort(18));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                             msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                            msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                            msgBody.AddRange(GetShort(20));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                             msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                            msgBody.AddRange(GetShort(21));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(10));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(11));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                            msgBody.AddRange(GetShort(12));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                             msgBody.AddRange(GetShort(0));
-                                            msgBody.AddRange(GetShort(13));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                             msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                            msgBody.AddRange(GetShort(14));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                             msgBody.AddRange(bytDiffAlt);
                                             break;
                                     }
@@ -619,33 +617,33 @@ namespace rsimulationMode
                                 // tag 3 pair.
                                 case 0x04:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                     msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(18));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                     msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                    msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                    msgBody.AddRange(GetShort(20));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                     msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                    msgBody.AddRange(GetShort(21));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                             }
@@ -659,33 +657,33 @@ namespace rsimulationMode
                                 // tag 4 with no tag 3 in between.
                                 case 0x01:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                     msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(5));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(6));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                    msgBody.AddRange(GetShort(7));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(8));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                                 // tisbtype split for version 2 ground speed. This one keeps a
@@ -702,47 +700,47 @@ namespace rsimulationMode
                                         // including vrsource under tag 15 and nacp under tag 3.
                                         case 0x01:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.IMF));
                                             msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.NACp));
                                             msgBody.AddRange(GetShort((short)(param.nacp >= 0 && param.nacp <= 15 ? param.nacp : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.DEW));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(5));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.EWV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                            msgBody.AddRange(GetShort(6));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.DNS));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(7));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.NSV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                            msgBody.AddRange(GetShort(15));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(10));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
 
                                             // Raw vrsource; an out-of-range value was sent as 0
                                             // and takes the else branch.
                                             if (param.vrsource == 1)
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(17));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.DSB));
                                                 msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
                                                 msgBody.AddRange(GetShort(14));
                                                 msgBody.AddRange(bytDiffAlt);
                                             }
                                             else
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(12));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NACv));
                                                 msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                                msgBody.AddRange(GetShort(13));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.SIL));
                                                 msgBody.AddRange(GetShort((short)(param.sil >= 0 && param.sil <= 3 ? param.sil : 0)));
                                             }
                                             break;
@@ -750,33 +748,33 @@ namespace rsimulationMode
                                         // version 2 group 0x01 pairs without tag 3.
                                         default:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                             msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                             msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                            msgBody.AddRange(GetShort(5));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(6));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                            msgBody.AddRange(GetShort(7));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(8));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(10));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(11));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                            msgBody.AddRange(GetShort(12));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                             msgBody.AddRange(GetShort(0));
-                                            msgBody.AddRange(GetShort(13));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                             msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                            msgBody.AddRange(GetShort(14));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                             msgBody.AddRange(bytDiffAlt);
                                             break;
                                     }
@@ -785,33 +783,33 @@ namespace rsimulationMode
                                 // with no ifrflag pair.
                                 case 0x04:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                     msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(5));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(6));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                    msgBody.AddRange(GetShort(7));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(8));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                     msgBody.AddRange(GetShort(0));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                             }
@@ -833,37 +831,37 @@ namespace rsimulationMode
                                 // 1 except for tag 12.
                                 case 0x01:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                     msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(18));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                     msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                    msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                    msgBody.AddRange(GetShort(20));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                     msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                    msgBody.AddRange(GetShort(21));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                     // turnind has 0 to 3 as its range, so 4 is sent as 0. Versions
                                     // 1 and 2 send a fixed 0 in this slot.
                                     msgBody.AddRange(GetShort((short)(param.turnind >= 0 && param.turnind <= 3 ? param.turnind : 0)));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                                 // Any tisbtype other than 1 or 2 falls to the default layout here.
@@ -878,83 +876,83 @@ namespace rsimulationMode
                                         // airspeed layouts. No turnind pair is sent here.
                                         case 0x01:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.IMF));
                                             msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.NACp));
                                             msgBody.AddRange(GetShort((short)(param.nacp >= 0 && param.nacp <= 15 ? param.nacp : 0)));
-                                            msgBody.AddRange(GetShort(20));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.MHS));
                                             msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                            msgBody.AddRange(GetShort(21));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                            msgBody.AddRange(GetShort(22));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.MH));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.AST));
                                             msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                            msgBody.AddRange(GetShort(23));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                            msgBody.AddRange(GetShort(8));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.AS));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.GEO));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(10));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub34.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
 
                                             // Raw vrsource; out-of-range values were sent as 0 and
                                             // land in the else branch.
                                             if (param.vrsource == 1)
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(17));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.DSB));
                                                 msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                                msgBody.AddRange(GetShort(18));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.DBA));
                                                 msgBody.AddRange(bytDiffAlt);
                                             }
                                             else
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(12));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.NACv));
                                                 msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                                msgBody.AddRange(GetShort(13));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.SIL));
                                                 msgBody.AddRange(GetShort((short)(param.sil >= 0 && param.sil <= 3 ? param.sil : 0)));
-                                                msgBody.AddRange(GetShort(15));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub34.TMHT));
                                                 msgBody.AddRange(GetShort((short)(param.hrd >= 0 && param.hrd <= 1 ? param.hrd : 0)));
                                             }
                                             break;
                                         default:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                             msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.IFR));
                                             msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                             msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                            msgBody.AddRange(GetShort(18));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                             msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                            msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                            msgBody.AddRange(GetShort(20));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                             msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                            msgBody.AddRange(GetShort(21));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(10));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(11));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                            msgBody.AddRange(GetShort(12));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                             msgBody.AddRange(GetShort((short)(param.turnind >= 0 && param.turnind <= 3 ? param.turnind : 0)));
-                                            msgBody.AddRange(GetShort(13));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                             msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                            msgBody.AddRange(GetShort(14));
+                                            msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                             msgBody.AddRange(bytDiffAlt);
                                             break;
                                     }
@@ -963,35 +961,35 @@ namespace rsimulationMode
                                 // 2.
                                 case 0x04:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE34;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.ICF));
                                     msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(18));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MHS));
                                     msgBody.AddRange(GetShort((short)(param.headingdatavalid >= 0 && param.headingdatavalid <= 1 ? param.headingdatavalid : 0)));
-                                    msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.heading)));
-                                    msgBody.AddRange(GetShort(20));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.MH));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.heading)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AST));
                                     msgBody.AddRange(GetShort((short)(param.airspeedtype >= 0 && param.airspeedtype <= 1 ? param.airspeedtype : 0)));
-                                    msgBody.AddRange(GetShort(21));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, (float)param.velocity))));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.AS));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(GetAirSpeed(param.velocitydatavalid, param.velocity))));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.RSVD));
                                     msgBody.AddRange(GetShort((short)(param.turnind >= 0 && param.turnind <= 3 ? param.turnind : 0)));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub34.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                             }
@@ -1005,36 +1003,36 @@ namespace rsimulationMode
                                 // 2, 3 and 4.
                                 case 0x01:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                     msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(5));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(6));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                    msgBody.AddRange(GetShort(7));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(8));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                     // turnind goes under tag 12, where versions 1 and 2 send 0.
                                     msgBody.AddRange(GetShort((short)(param.turnind >= 0 && param.turnind <= 3 ? param.turnind : 0)));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                                 // The tisbtype split follows version 1: 0x02 sends nothing, 0x01
@@ -1050,36 +1048,36 @@ namespace rsimulationMode
                                         // layouts; turnind is not sent here.
                                         case 0x01:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.IMF));
                                             msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.NACp));
                                             msgBody.AddRange(GetShort((short)(param.nacp >= 0 && param.nacp <= 15 ? param.nacp : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.DEW));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(5));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.EWV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                            msgBody.AddRange(GetShort(6));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.DNS));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(7));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.NSV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                            msgBody.AddRange(GetShort(15));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(10));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eTISBVelSub12.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
 
                                             // Raw vrsource; an out-of-range value was sent as 0
                                             // and takes the else branch.
                                             if (param.vrsource == 1)
                                             {
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(17));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.DSB));
                                                 msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
                                                 // The altitude difference uses tag 14 here, as in
                                                 // the other ground-speed tails.
@@ -1090,11 +1088,11 @@ namespace rsimulationMode
                                             {
                                                 // With vrsource 0, the tail is nica, nacv and sil,
                                                 // without hrd or the altitude difference.
-                                                msgBody.AddRange(GetShort(11));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NIC_SA));
                                                 msgBody.AddRange(GetShort((short)(param.nica >= 0 && param.nica <= 1 ? param.nica : 0)));
-                                                msgBody.AddRange(GetShort(12));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.NACv));
                                                 msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                                msgBody.AddRange(GetShort(13));
+                                                msgBody.AddRange(GetShort((short)eTISBVelSub12.SIL));
                                                 msgBody.AddRange(GetShort((short)(param.sil >= 0 && param.sil <= 3 ? param.sil : 0)));
                                             }
                                             break;
@@ -1102,35 +1100,35 @@ namespace rsimulationMode
                                         // group 0x01 pairs, including turnind.
                                         default:
                                             messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                            msgBody.AddRange(GetShort(0));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                             msgBody.AddRange(GetShort(19));
-                                            msgBody.AddRange(GetShort(1));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                             msgBody.AddRange(GetShort(param.velocitysubtype));
-                                            msgBody.AddRange(GetShort(2));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                             msgBody.AddRange(GetShort((short)(param.icf >= 0 && param.icf <= 1 ? param.icf : 0)));
-                                            msgBody.AddRange(GetShort(3));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.IFR));
                                             msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                            msgBody.AddRange(GetShort(4));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                             msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                            msgBody.AddRange(GetShort(5));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(6));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                            msgBody.AddRange(GetShort(7));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                             msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                            msgBody.AddRange(GetShort(8));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                             msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                            msgBody.AddRange(GetShort(9));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                             msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                            msgBody.AddRange(GetShort(10));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                             msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                            msgBody.AddRange(GetShort(11));
-                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                            msgBody.AddRange(GetShort(12));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                            msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                             msgBody.AddRange(GetShort((short)(param.turnind >= 0 && param.turnind <= 3 ? param.turnind : 0)));
-                                            msgBody.AddRange(GetShort(13));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                             msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                            msgBody.AddRange(GetShort(14));
+                                            msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                             msgBody.AddRange(bytDiffAlt);
                                             break;
                                     }
@@ -1139,35 +1137,35 @@ namespace rsimulationMode
                                 // the rest matches group 0x01.
                                 case 0x04:
                                     messageId = (UInt16)DspMsgID.VELOCITY_SUBTYPE12;
-                                    msgBody.AddRange(GetShort(0));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.TC));
                                     msgBody.AddRange(GetShort(19));
-                                    msgBody.AddRange(GetShort(1));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ST));
                                     msgBody.AddRange(GetShort(param.velocitysubtype));
-                                    msgBody.AddRange(GetShort(2));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.ICF));
                                     msgBody.AddRange(GetShort((short)(param.imf >= 0 && param.imf <= 1 ? param.imf : 0)));
-                                    msgBody.AddRange(GetShort(3));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.IFR));
                                     msgBody.AddRange(GetShort((short)(param.ifrflag >= 0 && param.ifrflag <= 1 ? param.ifrflag : 0)));
-                                    msgBody.AddRange(GetShort(4));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NUCr));
                                     msgBody.AddRange(GetShort((short)(param.nacv >= 0 && param.nacv <= 7 ? param.nacv : 0)));
-                                    msgBody.AddRange(GetShort(5));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DEW));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(6));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.EWV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)ewGroundSpeed)));
-                                    msgBody.AddRange(GetShort(7));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DNS));
                                     msgBody.AddRange(GetShort(GetVelocityDataValid(param.velocitydatavalid, param.headingdatavalid)));
-                                    msgBody.AddRange(GetShort(8));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.NSV));
                                     msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)nsGroundSpeed)));
-                                    msgBody.AddRange(GetShort(9));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRS));
                                     msgBody.AddRange(GetShort((short)(param.vrsource >= 0 && param.vrsource <= 1 ? param.vrsource : 0)));
-                                    msgBody.AddRange(GetShort(10));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VRSB));
                                     msgBody.AddRange(GetShort((short)(param.verticalratevalid >= 0 && param.verticalratevalid <= 1 ? param.verticalratevalid : 0)));
-                                    msgBody.AddRange(GetShort(11));
-                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((float)param.verticalrate)));
-                                    msgBody.AddRange(GetShort(12));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.VR));
+                                    msgBody.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(param.verticalrate)));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.RSVD));
                                     msgBody.AddRange(GetShort((short)(param.turnind >= 0 && param.turnind <= 3 ? param.turnind : 0)));
-                                    msgBody.AddRange(GetShort(13));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DSB));
                                     msgBody.AddRange(GetShort((short)(param.gnssavailable >= 0 && param.gnssavailable <= 1 ? param.gnssavailable : 0)));
-                                    msgBody.AddRange(GetShort(14));
+                                    msgBody.AddRange(GetShort((short)eVelSub12.DBA));
                                     msgBody.AddRange(bytDiffAlt);
                                     break;
                             }
