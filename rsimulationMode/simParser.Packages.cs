@@ -165,8 +165,8 @@ namespace rsimulationMode
             else
             {
                 List<byte> coordinates = new List<byte>();
-                coordinates.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
-                coordinates.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                coordinates.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
+                coordinates.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                 append2DspCmd(GetMessageBytes((UInt16)DspMsgID.COORDINATES, coordinates.ToArray()), ref dspMsg, ref dspMsgIdx);
                 append2DspCmd(GetMessageBytes((UInt16)DspMsgID.BARO_ALTITUDE, mytools.SwapFourBytes(BitConverter.GetBytes(GetAltitude(a.altvalid, a.altitude)))), ref dspMsg, ref dspMsgIdx);
             }

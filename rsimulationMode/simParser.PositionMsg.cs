@@ -12,7 +12,7 @@ namespace rsimulationMode
         /// dspMsg. The layout is picked by three keys in turn: do260version (1, 2, or anything
         /// else), then the message type from GetMSType(a.mode), then ground/air state and the
         /// validity flags. Each field is a tag from a marker enum followed by its value. Short
-        /// values go through GetShort, and real values are cast to Single and sent as four bytes.
+        /// values go through GetShort, and real values are sent as the four bytes of a Single.
         /// </summary>
         private void createNewPositionMsg(RMTGPARAM a, ref byte[] dspMsg, ref int dspMsgIdx)
         {
@@ -79,7 +79,7 @@ namespace rsimulationMode
                                             // field count matches the valid case; only the source
                                             // of the value changes.
                                             msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         // The track-valid flag always comes before the track value
@@ -93,22 +93,19 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACK));
                                         // Heading is sent as given, with no range check or wrap
                                         // into 0..360.
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POSTIME));
                                         // Same 0..1 clamp: postime 5 or -3 is sent as 0.
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        // The cast to Single keeps about seven significant digits.
-                                        // A double latitude of 47.1234567 arrives as roughly
-                                        // 47.12346. No range check is applied to latitude or
-                                        // longitude.
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        // No range check is applied to latitude or longitude.
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
                                         // Longitude is always the last field of this list.
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -132,23 +129,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POSTIME));
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
 
                                 }
@@ -185,10 +182,10 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -215,10 +212,10 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                         else
@@ -238,9 +235,9 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_POSTIME));
                                             msgData.AddRange(GetShort(0));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                         }
                                     }
                                 }
@@ -278,14 +275,14 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     // IMF takes the POSTIME position of the UAT surface
                                                     // list, with the same 0..1 clamp.
@@ -293,10 +290,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -315,23 +312,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                                     msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 }
 
                                             }
@@ -362,10 +359,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -390,10 +387,10 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                     }
                                                     else
@@ -412,9 +409,9 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                         msgData.AddRange(GetShort(0));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                     }
                                                 }
                                             }
@@ -446,12 +443,12 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((short)(a.tisbgnd < 0 || a.tisbgnd > 1 ? 0 : a.tisbgnd)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISB.TISB_TRACK));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISB.TISB_VELOCITY));
                                             // Velocity, like heading and altitude, is sent as
                                             // Single without range checks.
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.velocity)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.velocity)));
 
                                             // This layout differs from all the others: an invalid
                                             // position sends 0.0f for both latitude and longitude
@@ -461,10 +458,10 @@ namespace rsimulationMode
                                             if (a.posdatavalid == (int)EValidType.VALUE_VALID)
                                             {
                                                 msgData.AddRange(GetShort((int)AirborneTISB.TISB_POS_LAT));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                 msgData.AddRange(GetShort((int)AirborneTISB.TISB_POS_LON));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                             }
                                             else
                                             {
@@ -504,14 +501,14 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     // POSTIME, not IMF, sits between track and latitude
                                                     // in this fallback surface list.
@@ -519,10 +516,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -541,23 +538,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POSTIME));
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 }
 
                                             }
@@ -583,10 +580,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -611,10 +608,10 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                     }
                                                     else
@@ -632,9 +629,9 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                         msgData.AddRange(GetShort(0));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                     }
                                                 }
                                             }
@@ -665,24 +662,24 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         // IMF slot clamped to 0..1.
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                         msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
                                     else
                                     {
@@ -700,23 +697,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                         msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
 
                                 }
@@ -743,10 +740,10 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -775,10 +772,10 @@ namespace rsimulationMode
                                                 msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 break;
                                             // Zeroed status fields. Altitude and lat/lon from a
                                             // are still written.
@@ -794,9 +791,9 @@ namespace rsimulationMode
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                 msgData.AddRange(GetShort(0));
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 break;
                                         }
                                     }
@@ -826,9 +823,9 @@ namespace rsimulationMode
                                         // both cases.
                                         msgData.AddRange(GetShort((int)EFTC.NIC_DEFAULT));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
                                     else
                                     {
@@ -837,9 +834,9 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_UATTEXT));
                                         msgData.AddRange(GetShort(0));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
                                 }
                                 else
@@ -856,9 +853,9 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_UATTEXT_ALTITUDE));
                                         msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -878,10 +875,10 @@ namespace rsimulationMode
                                             msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                         else
@@ -893,9 +890,9 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_ALTITUDE));
                                             msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                     }
@@ -938,23 +935,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POSTIME));
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -973,23 +970,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POSTIME));
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
 
                                 }
@@ -1019,10 +1016,10 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -1048,10 +1045,10 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                         else
@@ -1069,9 +1066,9 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_POSTIME));
                                             msgData.AddRange(GetShort(0));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                         }
                                     }
                                 }
@@ -1102,23 +1099,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                                     msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -1135,23 +1132,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                                     msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 }
 
                                             }
@@ -1177,10 +1174,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -1209,10 +1206,10 @@ namespace rsimulationMode
                                                             msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                             break;
                                                         // Zeroed status fields, with altitude and lat/lon
                                                         // from a.
@@ -1228,9 +1225,9 @@ namespace rsimulationMode
                                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                             msgData.AddRange(GetShort(0));
                                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                             break;
                                                     }
                                                 }
@@ -1258,10 +1255,10 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((short)(a.tisbgnd < 0 || a.tisbgnd > 1 ? 0 : a.tisbgnd)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISB.TISB_TRACK));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISB.TISB_VELOCITY));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.velocity)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.velocity)));
 
                                             // Only VALUE_VALID and VALUE_INVALID write latitude
                                             // and longitude here. For any other posdatavalid value
@@ -1274,10 +1271,10 @@ namespace rsimulationMode
                                             {
                                                 case (int)EValidType.VALUE_VALID:
                                                     msgData.AddRange(GetShort((int)AirborneTISB.TISB_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISB.TISB_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                     break;
                                                 // Invalid position sends 0.0f for both coordinates,
                                                 // not the values in a.
@@ -1313,24 +1310,24 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     // POSTIME in the fallback surface list.
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POSTIME));
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -1347,23 +1344,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POSTIME));
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 }
 
                                             }
@@ -1391,10 +1388,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -1420,10 +1417,10 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                     }
                                                     else
@@ -1441,9 +1438,9 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                         msgData.AddRange(GetShort(0));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                     }
                                                 }
                                             }
@@ -1472,23 +1469,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                         msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -1505,23 +1502,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                         msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
 
                                 }
@@ -1547,10 +1544,10 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -1578,10 +1575,10 @@ namespace rsimulationMode
                                                 msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 break;
                                             // Zeroed status; altitude and lat/lon are still
                                             // written.
@@ -1597,9 +1594,9 @@ namespace rsimulationMode
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                 msgData.AddRange(GetShort(0));
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                 msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 break;
                                         }
                                     }
@@ -1620,18 +1617,18 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_UATTEXT));
                                         msgData.AddRange(GetShort((int)EFTC.NIC_DEFAULT));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
                                     else
                                     {
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_UATTEXT));
                                         msgData.AddRange(GetShort(0));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
                                 }
                                 else
@@ -1645,9 +1642,9 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_UATTEXT_ALTITUDE));
                                         msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -1664,10 +1661,10 @@ namespace rsimulationMode
                                             msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                         else
@@ -1678,9 +1675,9 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_ALTITUDE));
                                             msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                     }
@@ -1720,23 +1717,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POSTIME));
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -1755,23 +1752,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POSTIME));
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
 
                                 }
@@ -1798,10 +1795,10 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -1826,10 +1823,10 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                         else
@@ -1847,9 +1844,9 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_POSTIME));
                                             msgData.AddRange(GetShort(0));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                         }
                                     }
                                 }
@@ -1880,23 +1877,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                                     msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -1913,23 +1910,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                                     msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 }
 
                                             }
@@ -1953,10 +1950,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -1982,10 +1979,10 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                     }
                                                     else
@@ -2002,9 +1999,9 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                         msgData.AddRange(GetShort(0));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                     }
                                                 }
                                             }
@@ -2030,10 +2027,10 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((short)(a.tisbgnd < 0 || a.tisbgnd > 1 ? 0 : a.tisbgnd)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISB.TISB_TRACK));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISB.TISB_VELOCITY));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.velocity)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.velocity)));
 
                                             // An if/else: any posdatavalid other than VALUE_VALID
                                             // sends 0.0f coordinates, so both tags are always
@@ -2041,10 +2038,10 @@ namespace rsimulationMode
                                             if (a.posdatavalid == (int)EValidType.VALUE_VALID)
                                             {
                                                 msgData.AddRange(GetShort((int)AirborneTISB.TISB_POS_LAT));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                 msgData.AddRange(GetShort((int)AirborneTISB.TISB_POS_LON));
-                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                             }
                                             else
                                             {
@@ -2078,24 +2075,24 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     // POSTIME, not IMF, in the fallback surface list.
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POSTIME));
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -2112,23 +2109,23 @@ namespace rsimulationMode
                                                     else
                                                     {
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                                     }
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                                     msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POSTIME));
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                 }
 
                                             }
@@ -2153,10 +2150,10 @@ namespace rsimulationMode
                                                     msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                     msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                    msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                 }
                                                 else
@@ -2182,10 +2179,10 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                                     }
                                                     else
@@ -2203,9 +2200,9 @@ namespace rsimulationMode
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                                         msgData.AddRange(GetShort(0));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                                     }
                                                 }
                                             }
@@ -2233,23 +2230,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                         msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -2266,23 +2263,23 @@ namespace rsimulationMode
                                         else
                                         {
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_MOVE));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.movspeed)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.movspeed)));
                                         }
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACKVALID));
                                         msgData.AddRange(GetShort((short)(a.htrackvalid < 0 || a.htrackvalid > 1 ? 0 : a.htrackvalid)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_TRACK));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.heading)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.heading)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_IMF));
                                         msgData.AddRange(GetShort((short)(a.imf < 0 || a.imf > 1 ? 0 : a.imf)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
 
                                 }
@@ -2306,10 +2303,10 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                         msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -2334,10 +2331,10 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((short)(a.postime < 0 || a.postime > 1 ? 0 : a.postime)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                         else
@@ -2355,9 +2352,9 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_POSTIME));
                                             msgData.AddRange(GetShort(0));
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                             msgData.AddRange(GetShort((int)AirborneTISBExt.TISB_IM_ALTITUDE_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                         }
                                     }
                                 }
@@ -2376,18 +2373,18 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_UATTEXT));
                                         msgData.AddRange(GetShort((int)EFTC.NIC_DEFAULT));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
                                     else
                                     {
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_UATTEXT));
                                         msgData.AddRange(GetShort(0));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)SurfaceRegMarkers.SURFACE_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
                                     }
                                 }
                                 else
@@ -2401,9 +2398,9 @@ namespace rsimulationMode
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_UATTEXT_ALTITUDE));
                                         msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LAT));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                         msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POS_LON));
-                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                        msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                     }
                                     else
@@ -2419,10 +2416,10 @@ namespace rsimulationMode
                                             msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
 
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                         else
@@ -2433,9 +2430,9 @@ namespace rsimulationMode
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_ALTITUDE));
                                             msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.altitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LAT));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.latitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.latitude)));
                                             msgData.AddRange(GetShort((int)AirborneReqMarkers.AIR_POSNOPOS_LON));
-                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes((Single)a.longitude)));
+                                            msgData.AddRange(mytools.SwapFourBytes(BitConverter.GetBytes(a.longitude)));
 
                                         }
                                     }

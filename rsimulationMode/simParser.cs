@@ -12,9 +12,9 @@ namespace rsimulationMode
 {
     public partial class simParser
     {
-        byte[] baroairpostc = new byte[] { (byte)0, (byte)19, (byte)15, (byte)15, (byte)13, (byte)13, (byte)9, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0 };
-        byte[] geoairpostc = new byte[] { (byte)0, (byte)13, (byte)11, (byte)11, (byte)9, (byte)9, (byte)2, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0 };
-        byte[] surfacepostc = new byte[] { (byte)0, (byte)2, (byte)2, (byte)2, (byte)2, (byte)2, (byte)2, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0 };
+        byte[] baroairpostc = new byte[] { 0, 19, 15, 15, 13, 13, 9, 0, 0, 0, 0, 0 };
+        byte[] geoairpostc = new byte[] { 0, 13, 11, 11, 9, 9, 2, 0, 0, 0, 0, 0 };
+        byte[] surfacepostc = new byte[] { 0, 2, 2, 2, 2, 2, 2, 0, 0, 0, 0, 0 };
 
         private TPGEUtility mytools = new TPGEUtility();
 
@@ -183,7 +183,7 @@ namespace rsimulationMode
             // Reverses the caller's array in place, so calling this twice on the same field
             // restores the big-endian order.
             Array.Reverse(lint);
-            return (float)System.BitConverter.ToSingle(lint, 0);
+            return System.BitConverter.ToSingle(lint, 0);
         }
         /// <summary>
         /// Converts the network-order fields to host order. Fields not listed here keep the value
