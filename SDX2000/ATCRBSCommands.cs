@@ -45,7 +45,7 @@ namespace SDX2000
           switch ((uint)((object[])lparsed[command_no])[0])
             {
 //enum_Enable  (13)
-                case (13):
+                case (uint)CommandDictionary.eSDXActions.atcrbsmode:
                     // Enable takes exactly one parameter. Zero or two or more parameters get the
                     // bad-parameter reply.
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
@@ -89,7 +89,7 @@ namespace SDX2000
                     query= DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_Enablequ  (14)
-                case (14):
+                case (uint)CommandDictionary.eSDXActions.atcrbsmodequery:
                     // The enable query takes no arguments. Any argument gets the query-too-long
                     // reply instead of the bad-parameter reply.
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
@@ -104,7 +104,7 @@ namespace SDX2000
                     query= DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //      enum_PF  (15)
-                case (15):
+                case (uint)CommandDictionary.eSDXActions.atcrbsdouble:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The list is cleared before filling so the decoder sees only ON and OFF.
@@ -123,7 +123,7 @@ namespace SDX2000
                     query= DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_PFO  (16)
-                case (16):
+                case (uint)CommandDictionary.eSDXActions.atcrbsdoublespacing:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Sub-command 3. The helper is given the accepted range 0 to 400 and the
@@ -137,7 +137,7 @@ namespace SDX2000
                     query= DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_PFOQ  (17)
-                case (17):
+                case (uint)CommandDictionary.eSDXActions.atcrbsdoublespacingquery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         // Sub-command 4 reads back the value set by sub-command 3.
@@ -150,7 +150,7 @@ namespace SDX2000
                     query= DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_IFSelect  (18)
-                case (18):
+                case (uint)CommandDictionary.eSDXActions.atcrbssubmode:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Only these four words are accepted. Anything else gets the bad-parameter
@@ -193,7 +193,7 @@ namespace SDX2000
                     query= DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_IFSelectqu  (19)
-                case (19):
+                case (uint)CommandDictionary.eSDXActions.atcrbssubmodequery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         // Sub-command 6 reads back the selection set by sub-command 5.

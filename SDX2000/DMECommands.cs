@@ -45,7 +45,7 @@ namespace SDX2000
 
             switch ((UInt32)((Object[])lparsed[command_no])[0])
             {
-                case 201:
+                case (uint)CommandDictionary.eSDXActions.dmeefficiency:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -62,7 +62,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 202:
+                case (uint)CommandDictionary.eSDXActions.dmeefficiencyquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -81,7 +81,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 203:
+                case (uint)CommandDictionary.eSDXActions.dmesquitter:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -97,7 +97,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 204:
+                case (uint)CommandDictionary.eSDXActions.dmesquitterquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -111,7 +111,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 205:
+                case (uint)CommandDictionary.eSDXActions.dmerange:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -127,7 +127,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 206:
+                case (uint)CommandDictionary.eSDXActions.dmerangeoffset:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -150,7 +150,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 207:
+                case (uint)CommandDictionary.eSDXActions.dmerangequery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -164,7 +164,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 208:
+                case (uint)CommandDictionary.eSDXActions.dmevelocity:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -179,7 +179,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 209:
+                case (uint)CommandDictionary.eSDXActions.dmedirection:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -197,7 +197,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 210:
+                case (uint)CommandDictionary.eSDXActions.dmevelocityquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -211,7 +211,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 211:
+                case (uint)CommandDictionary.eSDXActions.dmeacceleration:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -227,7 +227,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 212:
+                case (uint)CommandDictionary.eSDXActions.dmeaccelerationquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -241,7 +241,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 213:
+                case (uint)CommandDictionary.eSDXActions.dmeidentmode:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -261,7 +261,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 214:
+                case (uint)CommandDictionary.eSDXActions.dmeidentcode:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -278,7 +278,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 215:
+                case (uint)CommandDictionary.eSDXActions.dmeidentdot:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -294,7 +294,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 216:
+                case (uint)CommandDictionary.eSDXActions.dmeidentdash:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -309,7 +309,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 217:
+                case (uint)CommandDictionary.eSDXActions.dmeidentspace:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -324,7 +324,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 218:
+                case (uint)CommandDictionary.eSDXActions.dmeidentchar:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -340,7 +340,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 219:
+                case (uint)CommandDictionary.eSDXActions.dmeidentrate:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -355,7 +355,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 220:
+                case (uint)CommandDictionary.eSDXActions.dmeidentquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -369,7 +369,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 221:
+                case (uint)CommandDictionary.eSDXActions.dmewindow:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -394,7 +394,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 222:
+                case (uint)CommandDictionary.eSDXActions.dmewindowquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -411,7 +411,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 223:
+                case (uint)CommandDictionary.eSDXActions.dmeechocontrol:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -429,7 +429,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 224:
+                case (uint)CommandDictionary.eSDXActions.dmeechopower:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -445,7 +445,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 225:
+                case (uint)CommandDictionary.eSDXActions.dmeechoquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -459,7 +459,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 226:
+                case (uint)CommandDictionary.eSDXActions.dmeequalizer:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -477,7 +477,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 227:
+                case (uint)CommandDictionary.eSDXActions.dmeequalizerquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -491,7 +491,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 228:
+                case (uint)CommandDictionary.eSDXActions.dmetacan:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -514,7 +514,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 229:
+                case (uint)CommandDictionary.eSDXActions.dmetacanquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -530,7 +530,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 230:
+                case (uint)CommandDictionary.eSDXActions.dme568control:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -553,7 +553,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 231:
+                case (uint)CommandDictionary.eSDXActions.dme568controlquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -569,7 +569,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 232:
+                case (uint)CommandDictionary.eSDXActions.dme568distance:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -604,7 +604,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 233:
+                case (uint)CommandDictionary.eSDXActions.dme568distancequery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -620,7 +620,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 234:
+                case (uint)CommandDictionary.eSDXActions.dme568statusquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -636,7 +636,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 235:
+                case (uint)CommandDictionary.eSDXActions.dmewidth:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -652,7 +652,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 236:
+                case (uint)CommandDictionary.eSDXActions.dmewidthquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -666,7 +666,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 237:
+                case (uint)CommandDictionary.eSDXActions.dmechanx:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -681,7 +681,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 238:
+                case (uint)CommandDictionary.eSDXActions.dmechanxquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -695,7 +695,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 239:
+                case (uint)CommandDictionary.eSDXActions.dmechany:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -711,7 +711,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 240:
+                case (uint)CommandDictionary.eSDXActions.dmechanyquery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {
@@ -724,7 +724,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 241:
+                case (uint)CommandDictionary.eSDXActions.dmemode:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
@@ -742,7 +742,7 @@ namespace SDX2000
                         query = DaldaNor.eRGSTypeOfQuery.NORMAL_REMOTE_COMMAND;
                         break;
                     }
-                case 242:
+                case (uint)CommandDictionary.eSDXActions.dmemodequery:
                     {
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                         {

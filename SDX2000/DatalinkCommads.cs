@@ -44,7 +44,7 @@ namespace SDX2000
             switch ((uint)((object[])lparsed[command_no])[0])
             {
 //enum_SDXBsetOffset  (171)
-                case (171):
+                case (uint)CommandDictionary.eSDXActions.datalinktable:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Text such as "X", or a value beyond the Int16 range, fails the parse
@@ -75,7 +75,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBsetOffsetMode  (172)
-                case (172):
+                case (uint)CommandDictionary.eSDXActions.datalinktablestate:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if ((string.Compare(parameter, "ON") == 0) ||
@@ -95,7 +95,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBMode  (173)
-                case (173):
+                case (uint)CommandDictionary.eSDXActions.datalinktabletype:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // A negative result from GetSDXModeSTableType marks an unknown mode name.
@@ -117,7 +117,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBaseAddrFwd  (174)
-                case (174):
+                case (uint)CommandDictionary.eSDXActions.datalinktabledata:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Up to 28 characters are split into two halves, so each half is at most
@@ -153,7 +153,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBaseAddrRev  (175)
-                case (175):
+                case (uint)CommandDictionary.eSDXActions.datalinktableaddress:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The limit is 6 characters here, so each half holds at most 3 hex digits.
@@ -183,7 +183,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBDetectThreshold  (176)
-                case (176):
+                case (uint)CommandDictionary.eSDXActions.datalinktabledelay:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // This uses the invariant culture, like the hex parses, so the decimal
@@ -218,7 +218,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBLinkFormat  (177)
-                case (177):
+                case (uint)CommandDictionary.eSDXActions.datalinktablestyle:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if ((string.Compare(parameter, "SHORT") == 0) ||
@@ -238,7 +238,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBOffsetquery  (178)
-                case (178):
+                case (uint)CommandDictionary.eSDXActions.datalinktablequery:
                     // Queries accept no arguments. An extra argument gets the query-too-long
                     // reply.
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
@@ -252,7 +252,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXSetOffset1  (179)
-                case (179):
+                case (uint)CommandDictionary.eSDXActions.datalinksync:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Same handling as 171. The range is 1 to 288.
@@ -280,7 +280,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBOffset1query  (180)
-                case (180):
+                case (uint)CommandDictionary.eSDXActions.datalinksyncquery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         command = Utility.SDXNOTSUPPORTED();
@@ -292,7 +292,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXState1  (181)
-                case (181):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessage:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // A failed parse is a bad parameter. The accepted range is 1 to 16.
@@ -320,7 +320,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXState1query  (182)
-                case (182):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagequery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         command = Utility.SDXNOTSUPPORTED();
@@ -332,7 +332,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXMode0101  (183)
-                case (183):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetype:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // These eight names are the only accepted values. Exact matching after
@@ -360,7 +360,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXModeButton  (184)
-                case (184):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagestate:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if ((string.Compare(parameter, "ON") == 0) ||
@@ -380,7 +380,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXStateTime2  (185)
-                case (185):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagesegments:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // A failed parse is a bad parameter. The accepted range is 1 to 16.
@@ -408,7 +408,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXStateTime3  (186)
-                case (186):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagemeasure:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // A failed parse is a bad parameter. The accepted range is 1 to 18.
@@ -436,7 +436,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBState2  (187)
-                case (187):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetable:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // A failed parse is a bad parameter. The accepted range is 1 to 18.
@@ -464,7 +464,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBStatequery  (188)
-                case (188):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetablequery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         command = Utility.SDXNOTSUPPORTED();
@@ -476,7 +476,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBSyncHold  (189)
-                case (189):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetabletype:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Accepted values are UF00 to UF31, always with two digits, plus NONE.
@@ -529,7 +529,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXBSyncHoldMode  (190)
-                case (190):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetablestate:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // SYNC is accepted here besides ON and OFF.
@@ -551,7 +551,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCBaseAddrFwd  (191)
-                case (191):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetabledata:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The same two-half hex check as 174, allowing up to 28 characters.
@@ -580,7 +580,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCBaseAddrRev  (192)
-                case (192):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetableaddress:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (parameter.Length <= 6)
@@ -609,7 +609,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCLinkFormat  (193)
-                case (193):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagetablestyle:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if ((string.Compare(parameter, "SHORT") == 0) ||
@@ -629,7 +629,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCAttenuation  (194)
-                case (194):
+                case (uint)CommandDictionary.eSDXActions.datalinkmessagecopy:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (!Int16.TryParse(parameter, out some_number))
@@ -656,7 +656,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCBreceiveTimeout1  (195)
-                case (195):
+                case (uint)CommandDictionary.eSDXActions.datalinkdelayinitial:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The accepted range is 0.1 to 63 inclusive. The number is parsed with the
@@ -688,7 +688,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCBreceiveTimeout2  (196)
-                case (196):
+                case (uint)CommandDictionary.eSDXActions.datalinkdelaysegment:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
@@ -720,7 +720,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCBrespTimeOut  (197)
-                case (197):
+                case (uint)CommandDictionary.eSDXActions.datalinkdelaycloseout:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
@@ -750,7 +750,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
-                case (198):
+                case (uint)CommandDictionary.eSDXActions.datalinkdelaymessage:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
@@ -780,7 +780,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCBspQuery  (199)
-                case (199):
+                case (uint)CommandDictionary.eSDXActions.datalinkdelayquery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         command = Utility.SDXNOTSUPPORTED();
@@ -792,7 +792,7 @@ namespace SDX2000
                     query = DaldaNor.eRGSTypeOfQuery.NotQuery;
                     break;
 //enum_SDXCVBaseAddrFwd  (200)
-                case (200):
+                case (uint)CommandDictionary.eSDXActions.datalinkgloaddress:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The same two-half hex check as 175, allowing up to 6 characters. For

@@ -39,7 +39,7 @@ namespace SDX2000
             // The unbox needs an exact uint; a boxed int would throw InvalidCastException.
             switch((uint)((Object[])lparsed[command_no])[0])
             {
-                case 1:
+                case (uint)CommandDictionary.eSDXActions.instrument:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Only these three modes are accepted; the argument was upper-cased above,
@@ -62,7 +62,7 @@ namespace SDX2000
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 2:
+                case (uint)CommandDictionary.eSDXActions.instquery:
                     // Query commands take no arguments; any argument returns the over-long query
                     // message instead of a bad-parameter one.
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 0)
@@ -71,7 +71,7 @@ namespace SDX2000
                         command = Utility.SDXQUERYLONGMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 3:
+                case (uint)CommandDictionary.eSDXActions.save:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The argument is checked against the characters invalid in file names,
@@ -89,7 +89,7 @@ namespace SDX2000
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 4:
+                case (uint)CommandDictionary.eSDXActions.restore:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if(ScratchPad.IndexOfAny(Path.GetInvalidFileNameChars()) == -1)
@@ -103,7 +103,7 @@ namespace SDX2000
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 5:
+                case (uint)CommandDictionary.eSDXActions.cableloss:
                     // Setter cases 5 and 7 hand the value and the range 0 to 2 to the shared
                     // decoder, with indices 4 and 6.
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
@@ -112,28 +112,28 @@ namespace SDX2000
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 6:
+                case (uint)CommandDictionary.eSDXActions.cablelossquery:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 0)
                         command = Encoding.ASCII.GetBytes("SDXINST " + (byte)5);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 7:
+                case (uint)CommandDictionary.eSDXActions.cablelossbot:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         command = Utility.DoubleSingleParameterDecoder(ScratchPad, 0, 2, "SDXINST ", 6, "", Csel);
                     else
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 8:
+                case (uint)CommandDictionary.eSDXActions.cablelossbotquery:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 0)
                         command = Encoding.ASCII.GetBytes("SDXINST " + (byte)7);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 9:
+                case (uint)CommandDictionary.eSDXActions.format:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The list is cleared before it is filled, so only the choices for this
@@ -149,14 +149,14 @@ namespace SDX2000
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 10:
+                case (uint)CommandDictionary.eSDXActions.formatquery:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 0)
                         command = Encoding.ASCII.GetBytes("SDXINST " + (byte)9);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 11:
+                case (uint)CommandDictionary.eSDXActions.comtestquery:
                     // With no arguments this query always reports not supported.
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 0)
                         command = Utility.SDXNOTSUPPORTED();
@@ -164,7 +164,7 @@ namespace SDX2000
                         command = Utility.SDXQUERYLONGMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
                     break;
-                case 12:
+                case (uint)CommandDictionary.eSDXActions.state:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         sl.Clear();

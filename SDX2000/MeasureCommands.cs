@@ -165,7 +165,7 @@ namespace SDX2000
 
 				// Bare numeric ids here share the uint id space with the named eSDXActions
 				// constants. Each one maps to the next SDXMEAS sub-command number in sequence.
-				case 109: 
+				case (uint)CommandDictionary.eSDXActions.measreplydfquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)6); 
@@ -177,7 +177,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break;
 
-				case 110: 
+				case (uint)CommandDictionary.eSDXActions.measreplydataquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)7); 
@@ -189,7 +189,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 111:
+				case (uint)CommandDictionary.eSDXActions.measreplyaddressquery:
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)8); 														
@@ -201,7 +201,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 112: 
+				case (uint)CommandDictionary.eSDXActions.measpreplytopatcrbsquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)9 + ",SDX"); 
@@ -213,7 +213,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 113:
+				case (uint)CommandDictionary.eSDXActions.measpreplybottomatcrbsquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)10);
@@ -225,7 +225,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 114:
+				case (uint)CommandDictionary.eSDXActions.measpreplytopmodesquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)11);
@@ -237,7 +237,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 115:
+				case (uint)CommandDictionary.eSDXActions.measpreplytopfirstquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)12);
@@ -249,7 +249,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 116:
+				case (uint)CommandDictionary.eSDXActions.measpreplytopsecondquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)13);
@@ -261,7 +261,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 117:
+				case (uint)CommandDictionary.eSDXActions.measpreplybottommodesquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)14);
@@ -273,7 +273,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 118:
+				case (uint)CommandDictionary.eSDXActions.measdelay:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)15);
@@ -285,7 +285,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 119:
+				case (uint)CommandDictionary.eSDXActions.measjitter:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)16);
@@ -297,7 +297,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 120:
+				case (uint)CommandDictionary.eSDXActions.measwidth:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)17);
@@ -309,7 +309,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 121:
+				case (uint)CommandDictionary.eSDXActions.measspacing:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)18);
@@ -321,7 +321,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 122:
+				case (uint)CommandDictionary.eSDXActions.meascode:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)19 + ",SDX");
@@ -333,7 +333,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 123:
+				case (uint)CommandDictionary.eSDXActions.measgrey:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)20 + ",SDX");
@@ -345,7 +345,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 124:
+				case (uint)CommandDictionary.eSDXActions.measaltitude:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)21 + ",SDX");
@@ -357,7 +357,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 125:
+				case (uint)CommandDictionary.eSDXActions.measdmeprf:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)22 + ",SDX");
@@ -428,7 +428,7 @@ namespace SDX2000
 					break;
 
 				// Bare id 130 also replies "not supported" rather than using a sub-command number.
-				case 130:
+				case (uint)CommandDictionary.eSDXActions.measstability:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Utility.SDXNOTSUPPORTED();
@@ -656,7 +656,7 @@ namespace SDX2000
 					break;
 
 
-				case 138:
+				case (uint)CommandDictionary.eSDXActions.measmindelayquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)30); 								
@@ -668,7 +668,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 139:
+				case (uint)CommandDictionary.eSDXActions.measmaxdelayquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)31); 
@@ -680,7 +680,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 140:
+				case (uint)CommandDictionary.eSDXActions.measminjitterquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)32); 								
@@ -692,7 +692,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 141:
+				case (uint)CommandDictionary.eSDXActions.measmaxjitterquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)33); 								
@@ -704,7 +704,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 142:
+				case (uint)CommandDictionary.eSDXActions.measminwidthquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)34); 								
@@ -716,7 +716,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 143:
+				case (uint)CommandDictionary.eSDXActions.measmaxwidthquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)35); 								
@@ -728,7 +728,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 144:
+				case (uint)CommandDictionary.eSDXActions.measminspacingquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)36); 								
@@ -740,7 +740,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 145:
+				case (uint)CommandDictionary.eSDXActions.measmaxspacingquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)37); 								
@@ -752,7 +752,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 146:
+				case (uint)CommandDictionary.eSDXActions.measminfreqquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)38); 								
@@ -764,7 +764,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 147:
+				case (uint)CommandDictionary.eSDXActions.measmaxfreqquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)39); 								
@@ -776,7 +776,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 148:
+				case (uint)CommandDictionary.eSDXActions.measminpowerquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)40); 								
@@ -788,7 +788,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 149:
+				case (uint)CommandDictionary.eSDXActions.measmaxpowerquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)41); 								
@@ -800,7 +800,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 150:
+				case (uint)CommandDictionary.eSDXActions.measminpowerdbmquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)42); 								
@@ -812,7 +812,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 151:
+				case (uint)CommandDictionary.eSDXActions.measmaxpowerdbmquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)43); 								
@@ -868,7 +868,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 154: 
+				case (uint)CommandDictionary.eSDXActions.meassquitterdfquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)46); 
@@ -880,7 +880,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 155: 
+				case (uint)CommandDictionary.eSDXActions.meassquitterdataquery: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)47); 
@@ -892,7 +892,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 156:
+				case (uint)CommandDictionary.eSDXActions.meassquitterintervalquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)48); 								
@@ -904,7 +904,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 157:
+				case (uint)CommandDictionary.eSDXActions.meassquitterreplyquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)49); 								
@@ -918,7 +918,7 @@ namespace SDX2000
 
 				// Id 158 replies "not supported", so sub-command 50 is never produced. The
 				// numbering continues at 51 for id 159.
-				case 158:
+				case (uint)CommandDictionary.eSDXActions.meassquitteriiquery:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Utility.SDXNOTSUPPORTED(); 								
@@ -930,7 +930,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 159:
+				case (uint)CommandDictionary.eSDXActions.meassquitterairposdata:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)51); 								
@@ -942,7 +942,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 160:
+				case (uint)CommandDictionary.eSDXActions.meassquitterairposinterval:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)52); 								
@@ -954,7 +954,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 161:
+				case (uint)CommandDictionary.eSDXActions.meassquittersurposdata:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)53); 								
@@ -966,7 +966,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 162: 
+				case (uint)CommandDictionary.eSDXActions.meassquittersurposinterval: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)54); 
@@ -978,7 +978,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 163: 
+				case (uint)CommandDictionary.eSDXActions.meassquitteridentdata: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)55); 
@@ -990,7 +990,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 164: 
+				case (uint)CommandDictionary.eSDXActions.meassquitteridentinterval: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)56); 
@@ -1002,7 +1002,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 165: 
+				case (uint)CommandDictionary.eSDXActions.meassquitterveldata: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)57); 
@@ -1014,7 +1014,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 166:
+				case (uint)CommandDictionary.eSDXActions.meassquittervelinterval:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)58);
@@ -1026,7 +1026,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard;
 					break;
 
-				case 167: 
+				case (uint)CommandDictionary.eSDXActions.meassquittereventdrivendata: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)59); 
@@ -1038,7 +1038,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break;
 
-				case 168: 
+				case (uint)CommandDictionary.eSDXActions.meassquittereventdriveninterval: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)60); 
@@ -1050,7 +1050,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 169: 
+				case (uint)CommandDictionary.eSDXActions.meassquitteracqdata: 
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==0) 
 					{ 
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)61); 
@@ -1062,7 +1062,7 @@ namespace SDX2000
 					query = eRGSTypeOfQuery.Standard; 
 					break; 
 
-				case 170:
+				case (uint)CommandDictionary.eSDXActions.meassquitteracqinterval:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
 					{
 						command = Encoding.ASCII.GetBytes("SDXMEAS " + (byte)62); 

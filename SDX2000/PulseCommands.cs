@@ -45,7 +45,7 @@ namespace SDX2000
            
             switch ((uint)((object[])lparsed[command_no])[0])
             {
-                case 51:
+                case (uint)CommandDictionary.eSDXActions.pulsevariable:
                     // Exactly one argument is required. Zero or several arguments give the
                     // bad-parameter reply instead.
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
@@ -74,7 +74,7 @@ namespace SDX2000
                     // IdentifyCommand keeps the value left by the last decoded command.
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 52:
+                case (uint)CommandDictionary.eSDXActions.pulsevaramplitude:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The range is checked inclusively, so -15 and 5 are accepted. A "a,b"
@@ -87,7 +87,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 53:
+                case (uint)CommandDictionary.eSDXActions.pulsevarposition:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, -7.9, 7.9, "SDXPULSE ", 2, "", fullstr);
@@ -98,7 +98,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 54:
+                case (uint)CommandDictionary.eSDXActions.pulsevarwidth:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, -0.6, 1.5, "SDXPULSE ", 3, "", fullstr);
@@ -111,7 +111,7 @@ namespace SDX2000
                     break;
                 // Query form: it is valid only with no arguments. Any argument gives the
                 // query-long reply instead of the bad-parameter reply.
-                case 55:
+                case (uint)CommandDictionary.eSDXActions.pulsevarquery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         // Produces "SDXPULSE 4", with no comma and no value.
@@ -123,7 +123,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 56:
+                case (uint)CommandDictionary.eSDXActions.pulseinterfamplitude:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, -15, 5, "SDXPULSE ", 5, "", fullstr);
@@ -134,7 +134,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 57:
+                case (uint)CommandDictionary.eSDXActions.pulseinterfwidth:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, -0.6, 4.2, "SDXPULSE ", 6, "", fullstr);
@@ -145,7 +145,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 58:
+                case (uint)CommandDictionary.eSDXActions.pulseinterfpos:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Only ids 58, 59, 60 and 66 append ",SDX" after the value. For example,
@@ -158,7 +158,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 59:
+                case (uint)CommandDictionary.eSDXActions.pulseinterfspacing:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, 6, 393, "SDXPULSE ", 8, ",SDX", fullstr);
@@ -169,7 +169,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 60:
+                case (uint)CommandDictionary.eSDXActions.pulseinterfstate:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The list is cleared and refilled because valid_string is shared by both
@@ -186,7 +186,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 61:
+                case (uint)CommandDictionary.eSDXActions.pulseinterfquery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         command = Encoding.ASCII.GetBytes("SDXPULSE " + ((byte)(0x0A)).ToString());
@@ -197,7 +197,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 62:
+                case (uint)CommandDictionary.eSDXActions.pulseslsamp:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, -15, 5, "SDXPULSE ", 11, "", fullstr);
@@ -208,7 +208,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 63:
+                case (uint)CommandDictionary.eSDXActions.pulseslsposition:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, -7.9, 7.9, "SDXPULSE ", 12, "", fullstr);
@@ -219,7 +219,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 64:
+                case (uint)CommandDictionary.eSDXActions.pulseslswidth:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(spar, -0.6, 1.15, "SDXPULSE ", 13, "", fullstr);
@@ -230,7 +230,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 65:
+                case (uint)CommandDictionary.eSDXActions.pulseslsquery:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)
                     {
                         command = Encoding.ASCII.GetBytes("SDXPULSE " + ((byte)(0x0E)).ToString());
@@ -241,7 +241,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.Ionx;
                     break;
-                case 66:
+                case (uint)CommandDictionary.eSDXActions.pulsevarstate:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
                         valid_string.Clear();
