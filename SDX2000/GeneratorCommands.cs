@@ -19,9 +19,10 @@ namespace SDX2000
         static byte[] command = new byte[1024];
 
         /// <summary>
-        /// Each lparsed entry is an object[] holding the code byte at [0], the parameter ArrayList
-        /// at [1] and the original text at [2]; the original text is what error replies echo. The
-        /// returned list normally has one entry, but 'H' with CW returns three.
+        /// Each lparsed entry is an object[] holding the eSDXActions id at [0], the parameter
+        /// ArrayList at [1] and the original text at [2]; the original text is what error replies
+        /// echo. The returned list normally has one entry, but genpowertopcontrol with CW returns
+        /// three.
         /// </summary>
         public static ArrayList DecodeCommand(System.Collections.ArrayList lparsed, int command_no, ref DaldaNor.eRGSTypeOfQuery query)
         {
@@ -38,9 +39,9 @@ namespace SDX2000
             // A code not matched below leaves "NODECODE" as the single entry, and query keeps
             // whatever value the caller passed in.
             command = System.Text.Encoding.ASCII.GetBytes("NODECODE");
-            switch ((byte)(uint)((System.Object[])lparsed[command_no])[0])
+            switch ((uint)((System.Object[])lparsed[command_no])[0])
             {
-                case (byte)'C':
+                case (uint)CommandDictionary.eSDXActions.genfrequency:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Range 952 to 1223 inclusive, sent as command 0 with the ",SDX" suffix.
@@ -52,7 +53,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'D':
+                case (uint)CommandDictionary.eSDXActions.genfreqoffset:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // This command is sent without the ",SDX" suffix, unlike command 0.
@@ -64,7 +65,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'E':
+                case (uint)CommandDictionary.eSDXActions.genfreqquery:
                     // Read-only query; any parameter makes it a too-long query rather than a bad
                     // parameter.
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
@@ -73,7 +74,7 @@ namespace SDX2000
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'F':
+                case (uint)CommandDictionary.eSDXActions.genpowertop:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(param1, -110.0, 1.0, "SDXGEN ", 3, ",SDX", orig);
@@ -84,7 +85,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'G':
+                case (uint)CommandDictionary.eSDXActions.genpowertopoffset:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         command = Utility.DoubleSingleParameterDecoder(param1, -3.0, 0.0, "SDXGEN ", 4, ",SDX", orig);
@@ -95,7 +96,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'H':
+                case (uint)CommandDictionary.eSDXActions.genpowertopcontrol:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // ON and OFF are compared after upper-casing, so "on" is accepted as well.
@@ -126,7 +127,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'I':
+                case (uint)CommandDictionary.eSDXActions.genpowerbottom:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // This command has the same range as command 3 but is sent without the
@@ -139,14 +140,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'J':
+                case (uint)CommandDictionary.eSDXActions.genpowerquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenPowerQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'K':
+                case (uint)CommandDictionary.eSDXActions.genprf:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Inclusive 0 to 10000.
@@ -158,14 +159,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'L':
+                case (uint)CommandDictionary.eSDXActions.genprfquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenPRFQuery + ",SDX");
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'M':
+                case (uint)CommandDictionary.eSDXActions.gentrigger:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The list is cleared first because validList is local to this call and
@@ -182,7 +183,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'N':
+                case (uint)CommandDictionary.eSDXActions.gentriggerpos:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The lower bound of -1 is accepted, so -1 passes the range check.
@@ -194,14 +195,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'O':
+                case (uint)CommandDictionary.eSDXActions.gentriggerquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenTriggerQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'P':
+                case (uint)CommandDictionary.eSDXActions.gentriggerdme:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         validList.Clear();
@@ -220,14 +221,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'Q':
+                case (uint)CommandDictionary.eSDXActions.gentriggerdmequery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenTriggerDMEQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'e':
+                case (uint)CommandDictionary.eSDXActions.gentriggertacan:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Known words return "not supported" and never reach the device; any other
@@ -258,14 +259,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'f':
+                case (uint)CommandDictionary.eSDXActions.gentriggertacanquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = Utility.SDXNOTSUPPORTED ();
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'R':
+                case (uint)CommandDictionary.eSDXActions.gensuppressor:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         validList.Clear();
@@ -279,7 +280,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'S':
+                case (uint)CommandDictionary.eSDXActions.gensuppressoramp:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The value is range-checked so the reply tells the user whether it is out
@@ -312,14 +313,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'V':
+                case (uint)CommandDictionary.eSDXActions.gensuppressorquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSuppressorQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'T':
+                case (uint)CommandDictionary.eSDXActions.gensuppressorpos:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
@@ -349,7 +350,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'U':
+                case (uint)CommandDictionary.eSDXActions.gensuppressorwidth:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
@@ -379,7 +380,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'W':
+                case (uint)CommandDictionary.eSDXActions.genextsync:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
@@ -409,7 +410,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'X':
+                case (uint)CommandDictionary.eSDXActions.genextsyncquery:
                     // With no parameters this only reports "not supported"; with parameters it
                     // reports a too-long query.
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
@@ -418,7 +419,7 @@ namespace SDX2000
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'Y':
+                case (uint)CommandDictionary.eSDXActions.gensetupreference:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Accepting either word only changes which reply comes back: "not
@@ -438,14 +439,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'Z':
+                case (uint)CommandDictionary.eSDXActions.gensetuprefquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupReferenceQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'[':
+                case (uint)CommandDictionary.eSDXActions.gensetupprf:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0))
@@ -463,14 +464,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'\\':
+                case (uint)CommandDictionary.eSDXActions.gensetupprfquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupPRFQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)']':
+                case (uint)CommandDictionary.eSDXActions.gensetupmodulation:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // MIXED is accepted here in addition to INTERNAL and EXTERNAL.
@@ -489,14 +490,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'^':
+                case (uint)CommandDictionary.eSDXActions.gensetupmodquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupModulationQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'_':
+                case (uint)CommandDictionary.eSDXActions.gensetupgate:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0))
@@ -514,14 +515,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'`':
+                case (uint)CommandDictionary.eSDXActions.gensetupgatequery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupGateQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'a':
+                case (uint)CommandDictionary.eSDXActions.gensetupvideo:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         if ((string.Compare(param1, "INTERNAL") == 0) || (string.Compare(param1, "EXTERNAL") == 0))
@@ -539,14 +540,14 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'b':
+                case (uint)CommandDictionary.eSDXActions.gensetupvideoquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupVideoQuery);
                     else
                         command = Utility.SDXQUERYLONGMESSAGE (orig);
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'c':
+                case (uint)CommandDictionary.eSDXActions.gensetupbottom:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Only the two coherence words are accepted; nothing is sent to the device
@@ -566,7 +567,7 @@ namespace SDX2000
                     }
                     query = DaldaNor.eRGSTypeOfQuery.RGS_SINGLEQUERY;
                     break;
-                case (byte)'d':
+                case (uint)CommandDictionary.eSDXActions.gensetupbottomquery:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 0)
                         command = System.Text.Encoding.ASCII.GetBytes("SDXGEN " + (byte)DaldaNor.eSDXGenCmds.GenSetupBottomQuery);
                     else
