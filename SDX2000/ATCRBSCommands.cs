@@ -128,7 +128,7 @@ namespace SDX2000
                     {
                         // Sub-command 3. The helper is given the accepted range 0 to 400 and the
                         // original text for its error replies.
-                        command = Utility.DoubleSingleParameterDecoder(parameter, 0, 400, "SDXATCRBS ", (byte)3, ",SDX", orig_command);
+                        command = Utility.DoubleSingleParameterDecoder(parameter, constGlobal.DoubleSpacingMin, constGlobal.DoubleSpacingMax, "SDXATCRBS ", (byte)3, ",SDX", orig_command);
                     }
                     else
                     {

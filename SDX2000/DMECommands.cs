@@ -52,7 +52,7 @@ namespace SDX2000
                             // The byte decoder range-checks the value against 0 to 100 before
                             // building "DMEPARAMETERS 0,<value>,SDX". How out-of-range or
                             // unparsable text is answered is up to the decoder.
-                            command = Utility.ByteSingleParameterDecoder(value, 0, 100, "DMEPARAMETERS ", 0, ",SDX", command_id);
+                            command = Utility.ByteSingleParameterDecoder(value, constGlobal.DMEEfficiencyMin, constGlobal.DMEEfficiencyMax, "DMEPARAMETERS ", 0, ",SDX", command_id);
                         }
                         else
                         {
@@ -87,7 +87,7 @@ namespace SDX2000
                         {
                             // The value is checked as a 16-bit integer from 0 to 8000, which fits
                             // easily within Int16.
-                            command = Utility.Int16SingleParameterDecoder(value, 0, 8000, "DMEPARAMETERS ", (byte)2, ",SDX", command_id);
+                            command = Utility.Int16SingleParameterDecoder(value, constGlobal.DMESquitterMin, constGlobal.DMESquitterMax, "DMEPARAMETERS ", (byte)2, ",SDX", command_id);
                         }
                         else
                         {
@@ -117,7 +117,7 @@ namespace SDX2000
                         {
                             // The value is checked as a double from 0.0 to 400.0 inclusive, and
                             // fractional values are allowed.
-                            command = Utility.DoubleSingleParameterDecoder(value, 0.0, 400.0, "DMEPARAMETERS ", (byte)4, ",SDX", command_id);
+                            command = Utility.DoubleSingleParameterDecoder(value, constGlobal.DMERangeMin, constGlobal.DMERangeMax, "DMEPARAMETERS ", (byte)4, ",SDX", command_id);
                         }
                         else
                         {
@@ -169,7 +169,7 @@ namespace SDX2000
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
                             // The value is checked as a double from 0.0 to 10000.0.
-                            command = Utility.DoubleSingleParameterDecoder(value, 0.0, 10000.0, "DMEPARAMETERS ", (byte)10, ",SDX", command_id);
+                            command = Utility.DoubleSingleParameterDecoder(value, constGlobal.DMEVelocityMin, constGlobal.DMEVelocityMax, "DMEPARAMETERS ", (byte)10, ",SDX", command_id);
                         }
                         else
                         {
@@ -217,7 +217,7 @@ namespace SDX2000
                         {
                             // This shares the 0.0 to 400.0 limits of case 205 but is sent under
                             // index 14.
-                            command = Utility.DoubleSingleParameterDecoder(value, 0.0, 400.0, "DMEPARAMETERS ", (byte)14, ",SDX", command_id);
+                            command = Utility.DoubleSingleParameterDecoder(value, constGlobal.DMEAccelerationMin, constGlobal.DMEAccelerationMax, "DMEPARAMETERS ", (byte)14, ",SDX", command_id);
                         }
                         else
                         {
@@ -284,7 +284,7 @@ namespace SDX2000
                         {
                             // The value is checked as a byte from 50 to 250, which stays under the
                             // byte maximum of 255.
-                            command = Utility.ByteSingleParameterDecoder(value, 50, 250, "DMEPARAMETERS ", (byte)18, ",SDX", command_id);
+                            command = Utility.ByteSingleParameterDecoder(value, constGlobal.DMEDotMin, constGlobal.DMEDotMax, "DMEPARAMETERS ", (byte)18, ",SDX", command_id);
                         }
                         else
                         {
@@ -299,7 +299,7 @@ namespace SDX2000
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
                             // The value is checked as a 16-bit integer from 150 to 750.
-                            command = Utility.Int16SingleParameterDecoder(value, 150, 750, "DMEPARAMETERS ", (byte)19, ",SDX", command_id);
+                            command = Utility.Int16SingleParameterDecoder(value, constGlobal.DMEDashMin, constGlobal.DMEDashMax, "DMEPARAMETERS ", (byte)19, ",SDX", command_id);
                         }
                         else
                         {
@@ -314,7 +314,7 @@ namespace SDX2000
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
                             // The value is checked as a 16-bit integer from 50 to 250.
-                            command = Utility.Int16SingleParameterDecoder(value, 50, 250, "DMEPARAMETERS ", (byte)20, ",SDX", command_id);
+                            command = Utility.Int16SingleParameterDecoder(value, constGlobal.DMESpaceMin, constGlobal.DMESpaceMax, "DMEPARAMETERS ", (byte)20, ",SDX", command_id);
                         }
                         else
                         {
@@ -330,7 +330,7 @@ namespace SDX2000
                         {
                             // The value is checked as a 16-bit integer from 150 to 750, under
                             // index 21.
-                            command = Utility.Int16SingleParameterDecoder(value, 150, 750, "DMEPARAMETERS ", (byte)21, ",SDX", command_id);
+                            command = Utility.Int16SingleParameterDecoder(value, constGlobal.DMECharMin, constGlobal.DMECharMax, "DMEPARAMETERS ", (byte)21, ",SDX", command_id);
                         }
                         else
                         {
@@ -345,7 +345,7 @@ namespace SDX2000
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
                             // The value is checked as a double from 10.0 to 65.0.
-                            command = Utility.DoubleSingleParameterDecoder(value, 10.0, 65.0, "DMEPARAMETERS ", (byte)22, ",SDX", command_id);
+                            command = Utility.DoubleSingleParameterDecoder(value, constGlobal.DMEIdentRateMin, constGlobal.DMEIdentRateMax, "DMEPARAMETERS ", (byte)22, ",SDX", command_id);
                         }
                         else
                         {
@@ -435,7 +435,7 @@ namespace SDX2000
                         {
                             // This range includes negatives, from -19.0 to 9.0, so the decoder
                             // must accept a leading minus sign.
-                            command = Utility.DoubleSingleParameterDecoder(value, -19.0, 9.0, "DMEPARAMETERS ", (byte)34, ",SDX", command_id);
+                            command = Utility.DoubleSingleParameterDecoder(value, constGlobal.DMEEchoPowerMin, constGlobal.DMEEchoPowerMax, "DMEPARAMETERS ", (byte)34, ",SDX", command_id);
                         }
                         else
                         {
@@ -642,7 +642,7 @@ namespace SDX2000
                         {
                             // The lower bound of 3.5 is fractional, so a value such as 3 is
                             // rejected while 3.5 is accepted.
-                            command = Utility.DoubleSingleParameterDecoder(value, 3.5, 9.0, "DMEPARAMETERS ", (byte)48, ",SDX", command_id);
+                            command = Utility.DoubleSingleParameterDecoder(value, constGlobal.DMEWidthMin, constGlobal.DMEWidthMax, "DMEPARAMETERS ", (byte)48, ",SDX", command_id);
                         }
                         else
                         {
@@ -671,7 +671,7 @@ namespace SDX2000
                         if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                         {
                             // The value is checked as a byte from 1 to 126. Zero is excluded.
-                            command = Utility.ByteSingleParameterDecoder(value, 1, 126, "DMEPARAMETERS ", (byte)50, ",SDX", command_id);
+                            command = Utility.ByteSingleParameterDecoder(value, constGlobal.DMEChannelMin, constGlobal.DMEChannelMax, "DMEPARAMETERS ", (byte)50, ",SDX", command_id);
                         }
                         else
                         {
@@ -701,7 +701,7 @@ namespace SDX2000
                         {
                             // This has the same 1 to 126 byte range as case 237, but is sent under
                             // index 52.
-                            command = Utility.ByteSingleParameterDecoder(value, 1, 126, "DMEPARAMETERS ", (byte)52, ",SDX", command_id);
+                            command = Utility.ByteSingleParameterDecoder(value, constGlobal.DMEChannelMin, constGlobal.DMEChannelMax, "DMEPARAMETERS ", (byte)52, ",SDX", command_id);
                         }
                         else
                         {

@@ -55,11 +55,11 @@ namespace SDX2000
                         {
                             command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
                         }
-                        else if ((some_number >= (int)(1)) && (some_number <= (int)(288)))
+                        else if ((some_number >= constGlobal.DataTableMin) && (some_number <= constGlobal.DataTableMax))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
-                        else if (some_number < (int)(1))
+                        else if (some_number < constGlobal.DataTableMin)
                         {
                             command = Utility.SDXERRORLESSMESSAGE(orig_command);
                         }
@@ -193,11 +193,11 @@ namespace SDX2000
                         {
                             // Zero is accepted in addition to the range 45 to 2500. Values from
                             // just above 0 to below 45, and negative values, report less-than.
-                            if (((some_number_double >= (int)(45)) && (some_number_double <= (int)(2500))) || (some_number_double == 0))
+                            if (((some_number_double >= constGlobal.DataTableDelayMin) && (some_number_double <= constGlobal.DataTableDelayMax)) || (some_number_double == 0))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
                             }
-                            else if (some_number_double < (int)(45))
+                            else if (some_number_double < constGlobal.DataTableDelayMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE(orig_command);
                             }
@@ -300,11 +300,11 @@ namespace SDX2000
                         {
                             command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
                         }
-                        else if ((some_number >= (int)(1)) && (some_number <= (int)(16)))
+                        else if ((some_number >= constGlobal.DataMsgMin) && (some_number <= constGlobal.DataMsgMax))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
-                        else if (some_number < (int)(1))
+                        else if (some_number < constGlobal.DataMsgMin)
                         {
                             command = Utility.SDXERRORLESSMESSAGE(orig_command);
                         }
@@ -388,11 +388,11 @@ namespace SDX2000
                         {
                             command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
                         }
-                        else if ((some_number >= (int)(1)) && (some_number <= (int)(16)))
+                        else if ((some_number >= constGlobal.DataSegMin) && (some_number <= constGlobal.DataSegMax))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
-                        else if (some_number < (int)(1))
+                        else if (some_number < constGlobal.DataSegMin)
                         {
                             command = Utility.SDXERRORLESSMESSAGE(orig_command);
                         }
@@ -416,11 +416,11 @@ namespace SDX2000
                         {
                             command = Utility.SDXBADPARAMTERMESSAGE(orig_command);
                         }
-                        else if ((some_number >= (int)(1)) && (some_number <= (int)(18)))
+                        else if ((some_number >= constGlobal.DataMsgMeaMin) && (some_number <= constGlobal.DataMsgMeaMax))
                         {
                             command = Utility.SDXNOTSUPPORTED();
                         }
-                        else if (some_number < (int)(1))
+                        else if (some_number < constGlobal.DataMsgMeaMin)
                         {
                             command = Utility.SDXERRORLESSMESSAGE(orig_command);
                         }
@@ -663,11 +663,11 @@ namespace SDX2000
                         // invariant culture.
                         if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
                         {
-                            if ((some_number_double >= (0.1)) && (some_number_double <= (63)))
+                            if ((some_number_double >= constGlobal.DataIniDelayMin) && (some_number_double <= constGlobal.DataIniDelayMax))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
                             }
-                            else if (some_number_double < (0.1))
+                            else if (some_number_double < constGlobal.DataIniDelayMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE(orig_command);
                             }
@@ -695,11 +695,11 @@ namespace SDX2000
                         {
                             // The lower bound is 0.05 here, lower than the 0.1 used in the
                             // neighbouring timeouts.
-                            if ((some_number_double >= (0.05)) && (some_number_double <= (63)))
+                            if ((some_number_double >= constGlobal.DataSegDelayMin) && (some_number_double <= constGlobal.DataSegDelayMax))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
                             }
-                            else if (some_number_double < (0.05))
+                            else if (some_number_double < constGlobal.DataSegDelayMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE(orig_command);
                             }
@@ -726,11 +726,11 @@ namespace SDX2000
                         if (double.TryParse(parameter, System.Globalization.CultureInfo.InvariantCulture, out some_number_double))
                         {
                             // The accepted range is 0.1 to 63 inclusive.
-                            if ((some_number_double >= (0.1)) && (some_number_double <= (63)))
+                            if ((some_number_double >= constGlobal.DataCloseDelayMin) && (some_number_double <= constGlobal.DataCloseDelayMax))
                             {
                                 command = Utility.SDXNOTSUPPORTED();
                             }
-                            else if (some_number_double < (0.1))
+                            else if (some_number_double < constGlobal.DataCloseDelayMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE(orig_command);
                             }

@@ -45,7 +45,7 @@ namespace SDX2000
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Range 952 to 1223 inclusive, sent as command 0 with the ",SDX" suffix.
-                        command = Utility.DoubleSingleParameterDecoder(param1, 952.0, 1223.0, "SDXGEN ", 0, ",SDX", orig);
+                        command = Utility.DoubleSingleParameterDecoder(param1, constGlobal.GenFreqMin, constGlobal.GenFreqMax, "SDXGEN ", 0, ",SDX", orig);
                     }
                     else
                     {
@@ -57,7 +57,7 @@ namespace SDX2000
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // This command is sent without the ",SDX" suffix, unlike command 0.
-                        command = Utility.DoubleSingleParameterDecoder(param1, -10.0, 10.0, "SDXGEN ", 1, "", orig);
+                        command = Utility.DoubleSingleParameterDecoder(param1, constGlobal.GenFreqOffsetMin, constGlobal.GenFreqOffsetMax, "SDXGEN ", 1, "", orig);
                     }
                     else
                     {
@@ -77,7 +77,7 @@ namespace SDX2000
                 case (uint)CommandDictionary.eSDXActions.genpowertop:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        command = Utility.DoubleSingleParameterDecoder(param1, -110.0, 1.0, "SDXGEN ", 3, ",SDX", orig);
+                        command = Utility.DoubleSingleParameterDecoder(param1, constGlobal.GenPwrMin, constGlobal.GenPwrMax, "SDXGEN ", 3, ",SDX", orig);
                     }
                     else
                     {
@@ -88,7 +88,7 @@ namespace SDX2000
                 case (uint)CommandDictionary.eSDXActions.genpowertopoffset:
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        command = Utility.DoubleSingleParameterDecoder(param1, -3.0, 0.0, "SDXGEN ", 4, ",SDX", orig);
+                        command = Utility.DoubleSingleParameterDecoder(param1, constGlobal.GenPwrOffsetMin, constGlobal.GenPwrOffsetMax, "SDXGEN ", 4, ",SDX", orig);
                     }
                     else
                     {
@@ -132,7 +132,7 @@ namespace SDX2000
                     {
                         // This command has the same range as command 3 but is sent without the
                         // ",SDX" suffix.
-                        command = Utility.DoubleSingleParameterDecoder(param1, -110.0, 1.0, "SDXGEN ", 6, "", orig);
+                        command = Utility.DoubleSingleParameterDecoder(param1, constGlobal.GenPwrMin, constGlobal.GenPwrMax, "SDXGEN ", 6, "", orig);
                     }
                     else
                     {
@@ -151,7 +151,7 @@ namespace SDX2000
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // Inclusive 0 to 10000.
-                        command = Utility.DoubleSingleParameterDecoder(param1, 0.0, 10000.0, "SDXGEN ", 8, ",SDX", orig);
+                        command = Utility.DoubleSingleParameterDecoder(param1, constGlobal.PRFMin, constGlobal.PRFMax, "SDXGEN ", 8, ",SDX", orig);
                     }
                     else
                     {
@@ -187,7 +187,7 @@ namespace SDX2000
                     if (((System.Collections.ArrayList)((System.Object[])lparsed[command_no])[1]).Count == 1)
                     {
                         // The lower bound of -1 is accepted, so -1 passes the range check.
-                        command = Utility.DoubleSingleParameterDecoder(param1, -1.0, 600.0, "SDXGEN ", 11, ",SDX", orig);
+                        command = Utility.DoubleSingleParameterDecoder(param1, constGlobal.TrgPosMin, constGlobal.TrgPosMax, "SDXGEN ", 11, ",SDX", orig);
                     }
                     else
                     {
@@ -289,11 +289,11 @@ namespace SDX2000
                         {
                             // Inclusive 3 to 27; below 3 gives the less reply and above 27 the
                             // greater reply.
-                            if ((result >= 3.0) && (result <= 27.0))
+                            if ((result >= constGlobal.SuppAmpMin) && (result <= constGlobal.SuppAmpMax))
                             {
                                 command = Utility.SDXNOTSUPPORTED ();
                             }
-                            else if (result < 3.0)
+                            else if (result < constGlobal.SuppAmpMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE (orig);
                             }
@@ -326,11 +326,11 @@ namespace SDX2000
                         if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
                         {
                             // Inclusive -10 to 10.
-                            if ((result >= -10.0) && (result <= 10.0))
+                            if ((result >= constGlobal.SuppPosMin) && (result <= constGlobal.SuppPosMax))
                             {
                                 command = Utility.SDXNOTSUPPORTED ();
                             }
-                            else if (result < -10.0)
+                            else if (result < constGlobal.SuppPosMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE (orig);
                             }
@@ -356,11 +356,11 @@ namespace SDX2000
                         if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
                         {
                             // Inclusive 2 to 50.
-                            if ((result >= 2.0) && (result <= 50.0))
+                            if ((result >= constGlobal.SuppWidMin) && (result <= constGlobal.SuppWidMax))
                             {
                                 command = Utility.SDXNOTSUPPORTED ();
                             }
-                            else if (result < 2.0)
+                            else if (result < constGlobal.SuppWidMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE (orig);
                             }
@@ -386,11 +386,11 @@ namespace SDX2000
                         if (double.TryParse(param1, System.Globalization.CultureInfo.InvariantCulture, out result) == true)
                         {
                             // Same -10 to 10 check as 'T', and likewise never sent to the device.
-                            if ((result >= -10.0) && (result <= 10.0))
+                            if ((result >= constGlobal.ExtSyncPosMin) && (result <= constGlobal.ExtSyncPosMax))
                             {
                                 command = Utility.SDXNOTSUPPORTED ();
                             }
-                            else if (result < -10.0)
+                            else if (result < constGlobal.ExtSyncPosMin)
                             {
                                 command = Utility.SDXERRORLESSMESSAGE (orig);
                             }

@@ -107,7 +107,7 @@ namespace SDX2000
                     // Setter cases 5 and 7 hand the value and the range 0 to 2 to the shared
                     // decoder, with indices 4 and 6.
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
-                        command = Utility.DoubleSingleParameterDecoder(ScratchPad, 0, 2, "SDXINST ", 4, "", Csel);
+                        command = Utility.DoubleSingleParameterDecoder(ScratchPad, constGlobal.CableLossMin, constGlobal.CableLossMax, "SDXINST ", 4, "", Csel);
                     else
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;
@@ -121,7 +121,7 @@ namespace SDX2000
                     break;
                 case (uint)CommandDictionary.eSDXActions.cablelossbot:
                     if(((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
-                        command = Utility.DoubleSingleParameterDecoder(ScratchPad, 0, 2, "SDXINST ", 6, "", Csel);
+                        command = Utility.DoubleSingleParameterDecoder(ScratchPad, constGlobal.CableLossMin, constGlobal.CableLossMax, "SDXINST ", 6, "", Csel);
                     else
                         command = Utility.SDXBADPARAMTERMESSAGE(Csel);
                     query = DaldaNor.eRGSTypeOfQuery.SpecialCommand;

@@ -59,7 +59,7 @@ namespace SDX2000
 					// parameters are reported as a bad parameter, not as a query.
 					if  (((ArrayList)((object[])lparsed[command_no])[1]).Count==1) 
 					{ 										
-						command = Utility.ByteSingleParameterDecoder(ParameterName, 1, 30, "SDXMEAS ", 0, "", SCPIString);
+						command = Utility.ByteSingleParameterDecoder(ParameterName, constGlobal.MeaTableNumberMin, constGlobal.MeaTableNumberMax, "SDXMEAS ", 0, "", SCPIString);
 					} 
 					else 
 					{ 
@@ -92,7 +92,7 @@ namespace SDX2000
 							{ 
 								command = Utility.Int16SingleParameterDecoder(
 									ParameterName.Substring(1, ParameterName.Length - 1), 
-									1, 112, "SDXMEAS ", 2, "", SCPIString);
+									constGlobal.MeaDataBitMin, constGlobal.MeaDataBitMax, "SDXMEAS ", 2, "", SCPIString);
 							} 
 							else
 							{ 
@@ -646,7 +646,7 @@ namespace SDX2000
 				case (uint)CommandDictionary.eSDXActions.measavgparamsamples:
 					if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1 )
 					{
-						command = Utility.Int16SingleParameterDecoder(ParameterName, 1, 20000, "SDXMEAS ", 29, "", SCPIString);
+						command = Utility.Int16SingleParameterDecoder(ParameterName, constGlobal.MeaSamplesMin, constGlobal.MeaSamplesMax, "SDXMEAS ", 29, "", SCPIString);
 					}
 					else
 					{

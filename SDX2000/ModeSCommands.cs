@@ -210,8 +210,8 @@ namespace SDX2000
 					// The limits 1 to 1000 and the sub-command byte are passed on; the range check
 					// and message building happen in Utility.
 					command = Utility.Int16SingleParameterDecoder(firstReadQualifier,
-						1,
-						1000,
+						constGlobal.BurstCountMin,
+						constGlobal.BurstCountMax,
 						"SDXMODES ",
 						(byte)eSDXModeSCmds.ModeSBurstCount,
 						"",
@@ -227,7 +227,7 @@ namespace SDX2000
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Range 0 to 20 as a double, with no suffix after the value.
-					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, 0d, 20d, "SDXMODES ", (byte)eSDXModeSCmds.ModeSBurstGap, "", printableCommand);
+					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, constGlobal.BurstGapMin, constGlobal.BurstGapMax, "SDXMODES ", (byte)eSDXModeSCmds.ModeSBurstGap, "", printableCommand);
 				}
 				else
 				{
@@ -250,7 +250,7 @@ namespace SDX2000
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					// Same double decoder as the long amplitude, but with a range of 0 to 400.
-					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, 0d, 400d, "SDXMODES ", (byte)eSDXModeSCmds.ModeSDoubleSpacing, "", printableCommand);
+					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier, constGlobal.DoubleSpacingMin, constGlobal.DoubleSpacingMax, "SDXMODES ", (byte)eSDXModeSCmds.ModeSDoubleSpacing, "", printableCommand);
 				}
 				else
 				{
@@ -273,8 +273,8 @@ namespace SDX2000
 				if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
 				{
 					command = Utility.Int16SingleParameterDecoder(firstReadQualifier,
-						1,
-						1000,
+						constGlobal.InterlaceRatioMin,
+						constGlobal.InterlaceRatioMax,
 						"SDXMODES ",
 						(byte)eSDXModeSCmds.ModeSInterlaceRatio,
 						"",
@@ -303,8 +303,8 @@ namespace SDX2000
 					// Only this decoder call adds the ",SDX" suffix after the value; the range is
 					// -0.95 to 0.95.
 					command = Utility.DoubleSingleParameterDecoder(firstReadQualifier,
-						-0.95,
-						0.95,
+						constGlobal.DiversityTimeMin,
+						constGlobal.DiversityTimeMax,
 						"SDXMODES ",
 						(byte)eSDXModeSCmds.ModeSDiversity,
 						",SDX",
@@ -389,8 +389,8 @@ namespace SDX2000
 				{
 					// Byte decoder with a range of 1 to 32; UF:ID below uses the same limits.
 					command = Utility.ByteSingleParameterDecoder(firstReadQualifier,
-						1,
-						32,
+						constGlobal.TableNumberMin,
+						constGlobal.TableNumberMax,
 						"SDXMODES ",
 						(byte)eSDXModeSCmds.ModeSTable,
 						"",
@@ -572,11 +572,11 @@ namespace SDX2000
 					{
 						// -260 to 0 is accepted but answered as not supported; values above 0 get
 						// the greater-than reply.
-						if (table_type >= -260 && table_type <= 0)
+						if (table_type >= constGlobal.PrePulsePosMin && table_type <= constGlobal.PrePulsePosMax)
 						{
 							command = Utility.SDXNOTSUPPORTED();
 						}
-						else if (table_type < -260)
+						else if (table_type < constGlobal.PrePulsePosMin)
 						{
 							command = Utility.SDXERRORLESSMESSAGE(printableCommand);
 						}

@@ -79,7 +79,7 @@ namespace SDX2000
                     {
                         // The range is checked inclusively, so -15 and 5 are accepted. A "a,b"
                         // pair is checked against the same bounds.
-                        command = Utility.DoubleSingleParameterDecoder(spar, -15, 5, "SDXPULSE ", 1, "", fullstr);
+                        command = Utility.DoubleSingleParameterDecoder(spar, constGlobal.PulseVarMin, constGlobal.PulseVarMax, "SDXPULSE ", 1, "", fullstr);
                     }
                     else
                     {
@@ -90,7 +90,7 @@ namespace SDX2000
                 case (uint)CommandDictionary.eSDXActions.pulsevarposition:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        command = Utility.DoubleSingleParameterDecoder(spar, -7.9, 7.9, "SDXPULSE ", 2, "", fullstr);
+                        command = Utility.DoubleSingleParameterDecoder(spar, constGlobal.PulsePosMin, constGlobal.PulsePosMax, "SDXPULSE ", 2, "", fullstr);
                     }
                     else
                     {
@@ -101,7 +101,7 @@ namespace SDX2000
                 case (uint)CommandDictionary.eSDXActions.pulsevarwidth:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        command = Utility.DoubleSingleParameterDecoder(spar, -0.6, 1.5, "SDXPULSE ", 3, "", fullstr);
+                        command = Utility.DoubleSingleParameterDecoder(spar, constGlobal.PulseWidthMin, constGlobal.PulseWidthMax, "SDXPULSE ", 3, "", fullstr);
                     }
                     else
                     {
@@ -137,7 +137,7 @@ namespace SDX2000
                 case (uint)CommandDictionary.eSDXActions.pulseinterfwidth:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        command = Utility.DoubleSingleParameterDecoder(spar, -0.6, 4.2, "SDXPULSE ", 6, "", fullstr);
+                        command = Utility.DoubleSingleParameterDecoder(spar, constGlobal.PulseIntWidthMin, constGlobal.PulseIntWidthMax, "SDXPULSE ", 6, "", fullstr);
                     }
                     else
                     {
@@ -150,7 +150,7 @@ namespace SDX2000
                     {
                         // Only ids 58, 59, 60 and 66 append ",SDX" after the value. For example,
                         // 100 gives "SDXPULSE 7,100,SDX".
-                        command = Utility.DoubleSingleParameterDecoder(spar, -14.975, 393, "SDXPULSE ", 7, ",SDX", fullstr);
+                        command = Utility.DoubleSingleParameterDecoder(spar, constGlobal.PulseIntPosMin, constGlobal.PulseIntPosMax, "SDXPULSE ", 7, ",SDX", fullstr);
                     }
                     else
                     {
@@ -161,7 +161,7 @@ namespace SDX2000
                 case (uint)CommandDictionary.eSDXActions.pulseinterfspacing:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        command = Utility.DoubleSingleParameterDecoder(spar, 6, 393, "SDXPULSE ", 8, ",SDX", fullstr);
+                        command = Utility.DoubleSingleParameterDecoder(spar, constGlobal.PulseIntSpacingMin, constGlobal.PulseIntSpacingMax, "SDXPULSE ", 8, ",SDX", fullstr);
                     }
                     else
                     {
@@ -222,7 +222,7 @@ namespace SDX2000
                 case (uint)CommandDictionary.eSDXActions.pulseslswidth:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
                     {
-                        command = Utility.DoubleSingleParameterDecoder(spar, -0.6, 1.15, "SDXPULSE ", 13, "", fullstr);
+                        command = Utility.DoubleSingleParameterDecoder(spar, constGlobal.PulseSLSWidthMin, constGlobal.PulseSLSWidthMax, "SDXPULSE ", 13, "", fullstr);
                     }
                     else
                     {

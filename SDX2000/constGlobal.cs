@@ -88,8 +88,8 @@ namespace SDX2000
         public const short BurstCountMax = 1000;
         public const double BurstGapMin = 0;
         public const double BurstGapMax = 20;
-        public const short InterlaceRaioMin = 1;
-        public const short InterlaceRaioMax = 1000;
+        public const short InterlaceRatioMin = 1;
+        public const short InterlaceRatioMax = 1000;
         /// <summary>
         /// Diversity time is the only range symmetric about zero with a fractional bound, so
         /// negative values are legal here.
