@@ -135,7 +135,7 @@ namespace SDX2000
                     }
                     else
                     {
-                        msg = (string)myParent + (string)((ArrayList)listP[indexParent])[indexsubP] + (string)strT;
+                        msg = myParent + (string)((ArrayList)listP[indexParent])[indexsubP] + strT;
 
                         if (CommandDictionary.ParserDictionary.ContainsKey(msg))
                         {
@@ -228,7 +228,7 @@ namespace SDX2000
             int index;//index
             string strIn = "";
             string fullstr = "";//the information which hasn't been modified
-            uint retValuse = 0;
+            uint actionId = 0;
 
             ArrayList Prefixes = new ArrayList();
             ArrayList listDecoder = new ArrayList();//after identify
@@ -344,9 +344,9 @@ namespace SDX2000
                             }
                         }
                     }
-                    if (CommandDictionary.ParserDictionary.TryGetValue(fullstr, out retValuse))
+                    if (CommandDictionary.ParserDictionary.TryGetValue(fullstr, out actionId))
                     {
-                        listDecoder.Add(new object[] { retValuse, tempParents, CommandArray[i],fullstr });
+                        listDecoder.Add(new object[] { actionId, tempParents, CommandArray[i],fullstr });
                     }
                     else
                     {
@@ -402,9 +402,8 @@ namespace SDX2000
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 command = Encoding.ASCII.GetBytes("NODECODE");
                 retValue.Add(command);
             }
