@@ -648,8 +648,8 @@ namespace rsimulationMode
                                     break;
                             }
                             break;
-                        // Version 2 ground-speed layouts, VELOCITY_SUBTYPE12. There is no ifrflag and tag 12
-                        // is 0.
+                        // Version 2 ground-speed layouts, VELOCITY_SUBTYPE12. There is no
+                        // ifrflag and tag 12 is 0.
                         default:
                             switch (msgType)
                             {
@@ -994,8 +994,8 @@ namespace rsimulationMode
                                     break;
                             }
                             break;
-                        // Ground-speed layouts without a version, VELOCITY_SUBTYPE12, with turnind under tag
-                        // 12.
+                        // Ground-speed layouts without a version, VELOCITY_SUBTYPE12, with
+                        // turnind under tag 12.
                         default:
                             switch (msgType)
                             {
